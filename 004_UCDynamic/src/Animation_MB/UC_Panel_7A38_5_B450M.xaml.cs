@@ -1,0 +1,72 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace UC_Dynamic.Animation_MB
+{
+    /// <summary>
+    /// UC_Panel_7A38_5_B450M.xaml 的互動邏輯
+    /// </summary>
+    public partial class UC_Panel_7A38_5_B450M : UserControl
+    {
+        /// <summary>
+        /// Style resolved by name on each call, then applied to both zone paths.
+        /// </summary>
+        private Style StyleResource;
+        private int SleepTime = 10;
+
+        /// <summary>
+        /// Index order is the contract for In_StyleIndex (0 to 8). The last entry is not a style
+        /// key and is mapped to Animation_NoAnimation.
+        /// </summary>
+        private string[] ItemStylesName = new string[] { "Animation_Off", "Animation_Breathing", "Animation_Flashing",
+            "Animation_Doubleflashing", "Animation_NoAnimation", "Animation_CPUTemp", "Animation_Random", "Animation_Music", "Animations_Default" };
+
+        public UC_Panel_7A38_5_B450M()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// In_ColorValue needs at least three bytes: red, green, blue.
+        /// </summary>
+        public void SetStyleEffect(bool In_AllArea, int In_Area, int In_StyleIndex, Byte[] In_ColorValue)
+        {
+            StyleResource = TryFindResource(ItemStylesName[In_StyleIndex]) as Style;
+            Byte NewOpacity = 255;
+            // Only pure black sums to zero, because bytes are never negative; that hides both
+            // paths.
+            if ((In_ColorValue[0] + In_ColorValue[1] + In_ColorValue[2]) == 0)
+            {
+                NewOpacity = 0;
+            }
+            // Both paths read "Stop" while fill and style change, then "Start" together.
+            Path_extend.Tag = "Stop";
+            Path1.Tag = "Stop";
+            // Blocks the calling thread for 10 ms after the stop tags.
+            System.Threading.Thread.Sleep(SleepTime);
+            if (ItemStylesName[In_StyleIndex].Equals("Animations_Default"))
+            {
+                StyleResource = TryFindResource("Animation_NoAnimation") as Style;
+                // The default effect is steady white on both paths.
+                Path_extend.Fill = new SolidColorBrush(Color.FromArgb(NewOpacity, 255, 255, 255));
+                Path1.Fill = new SolidColorBrush(Color.FromArgb(NewOpacity, 255, 255, 255));
+            }
+            else
+            {
+                Path_extend.Fill = new SolidColorBrush(Color.FromArgb(NewOpacity, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                Path1.Fill = new SolidColorBrush(Color.FromArgb(NewOpacity, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+            }
+            
+            // If no style is found, both Tags stay "Stop" with the new fill.
+            if (StyleResource != null)
+            {
+                Path1.Style = StyleResource;
+                Path_extend.Style = StyleResource;
+                Path_extend.Tag = "Start";
+                Path1.Tag = "Start";
+            }
+        }
+    }
+}

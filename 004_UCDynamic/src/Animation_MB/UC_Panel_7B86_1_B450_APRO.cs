@@ -1,0 +1,96 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Interop;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using System.Windows.Shapes;
+
+using CM = System.Windows.Media;
+
+// Path [TYPE] 追加時に必ず[TYPE].xaml.csを書き換える
+namespace UC_Dynamic.Animation_MB
+{
+    /// <summary>
+    /// UC_Panel_7B86_1_B450_APRO.xaml の相互作用ロジック
+    /// </summary>
+    public partial class UC_Panel_7B86_1_B450_APRO : UserControl
+    {
+        /// <summary>
+        /// Milliseconds the calling thread sleeps after "Stop", giving Tag-driven triggers a moment
+        /// to react before the fill changes.
+        /// </summary>
+        int SleepTime = 10;
+
+        //ビルドアクション：リソース
+        Style StyleResource;
+        /// <summary>
+        /// Callers pass indices into this array; order must not change, and each name must exist as
+        /// a style resource key.
+        /// </summary>
+        string[] ItemStylesName = new string[]
+        {
+            "Animation_Off",              // 0
+            "Animation_Rainbow",          // 1
+            "Animation_Breathing_cycle",  // 2
+            "Animation_Flashing_cycle",   // 3
+            "Animation_Breathing",        // 4
+            "Animation_Flashing",         // 5
+            "Animation_Doubleflashing",     // 6
+            "Animation_NoAnimation",      // 7 ペイント用
+            "Animation_CPUTemp",          // 8 CPUTemp
+            "Animation_Random",           // 9 暗い色ランダム
+            "Animation_MusicColor",       // 10 音楽連動
+            "Animations_Default"          // 11
+        };
+
+
+        public UC_Panel_7B86_1_B450_APRO()
+        {
+            InitializeComponent();
+        }
+
+
+        // エフェクトスタイルを反映 重要
+        public void SetStyleEffect(bool In_AllArea, int In_Area, int In_StyleIndex, byte[] In_ColorValue)
+        {
+            // "Animation_Off"  で Spectra Off.
+            StyleResource = TryFindResource(ItemStylesName[In_StyleIndex]) as Style;
+
+            // 黒色かオフの場合は完全に消灯する塗りつぶし
+            byte OnOff = 0xff;
+            // Only exact black switches off; the fill then gets alpha 0, so even Default white
+            // becomes invisible.
+            if (In_ColorValue[0] == 0x00 && In_ColorValue[1] == 0x00 && In_ColorValue[2] == 0x00)
+            {
+                OnOff = 0x00;
+            }
+
+            // アニメーションを停止し、塗りつぶしを変更後、
+            // アニメーションを開始する
+            Path_jrgb1.Tag = "Stop";
+            System.Threading.Thread.Sleep(SleepTime);
+
+            // Default uses the NoAnimation style (index 7) with a white fill instead of the passed
+            // colour; only black still turns it off.
+            if (ItemStylesName[In_StyleIndex].Equals("Animations_Default"))
+            {
+                StyleResource = TryFindResource(ItemStylesName[7]) as Style;
+                Path_jrgb1.Fill = new SolidColorBrush(Color.FromArgb(OnOff, 0xff, 0xff, 0xff));
+            }
+            else
+            {
+                Path_jrgb1.Fill = new SolidColorBrush(Color.FromArgb(OnOff, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+            }
+
+            // On a failed lookup the path stays tagged "Stop" with its new fill and keeps its old
+            // style.
+            if (StyleResource != null)
+            {
+                Path_jrgb1.Style = StyleResource;
+
+                Path_jrgb1.Tag = "Start";
+            }
+        }
+    }
+}

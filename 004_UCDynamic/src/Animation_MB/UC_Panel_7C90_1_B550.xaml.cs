@@ -1,0 +1,777 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using System.Windows.Shapes;
+
+namespace UC_Dynamic.Animation_MB
+{
+	public class UC_Panel_7C90_1_B550 : UserControl, IComponentConnector
+	{
+		public UC_Panel_7C90_1_B550()
+		{
+			this.InitializeComponent();
+			this.listRest.Add(this.Rect1);
+			this.listRest.Add(this.Rect2);
+			this.listRest.Add(this.Rect3);
+			this.listRest.Add(this.Rect4);
+			this.listRest.Add(this.Rect5);
+			this.listRest.Add(this.Rect6);
+			this.listRadio.Add(this.IOCover);
+			this.listRadio.Add(this.PCH);
+			this.listRadio.Add(this.JRGB1);
+			this.listRadio.Add(this.JRAINBOW1);
+			this.listRadio.Add(this.JRAINBOW2);
+			this.listRadio.Add(this.JCORSAIR);
+			for (int i = 0; i < this.listRadio.Count; i++)
+			{
+				this.listRadio[i].Tag = i.ToString();
+				this.listRadio[i].MouseEnter += new MouseEventHandler(this.UC_Panel_7C90_1_B550_MouseEnter);
+				this.listRadio[i].MouseLeave += new MouseEventHandler(this.UC_Panel_7C90_1_B550_MouseLeave);
+				this.listRadio[i].Checked += new RoutedEventHandler(this.UC_Panel_7C90_1_B550_Checked);
+			}
+		}
+
+		private void UC_Panel_7C90_1_B550_Checked(object sender, RoutedEventArgs e)
+		{
+			switch ((sender as RadioButton).Name)
+			{
+			case "IOCover":
+				MainData.iCheckedCallBackIndex = 0;
+				this.CheckedCallback();
+				break;
+			case "PCH":
+				MainData.iCheckedCallBackIndex = 1;
+				this.CheckedCallback();
+				break;
+			case "JRGB1":
+				MainData.iCheckedCallBackIndex = 2;
+				this.CheckedCallback();
+				break;
+			case "JRAINBOW1":
+				MainData.iCheckedCallBackIndex = 3;
+				this.CheckedCallback();
+				break;
+			case "JRAINBOW2":
+				MainData.iCheckedCallBackIndex = 4;
+				this.CheckedCallback();
+				break;
+			default:
+				MainData.iCheckedCallBackIndex = 5;
+				break;
+			case "JCORSAIR":
+				if (MainData.iCheckedCallBackIndex <= 5)
+				{
+					MainData.iCheckedCallBackIndex = 5;
+					this.CheckedCallback();
+				}
+				break;
+			}
+		}
+
+		private void UC_Panel_7C90_1_B550_MouseLeave(object sender, MouseEventArgs e)
+		{
+			MainData.iLeaveCallBackIndex = Convert.ToInt32((sender as RadioButton).Tag);
+			this.MouseLeaveCallback();
+		}
+
+		private void UC_Panel_7C90_1_B550_MouseEnter(object sender, MouseEventArgs e)
+		{
+			MainData.iEnterCallBackIndex = Convert.ToInt32((sender as RadioButton).Tag);
+			this.MouseEnterCallback();
+		}
+
+		public void SetMouseEnterStyle()
+		{
+			if (MainData.iEnterCallBackIndex > 8)
+			{
+				return;
+			}
+			if (MainData.iEnterCallBackIndex >= 5)
+			{
+				this.listRest[5].Opacity = 0.2;
+				return;
+			}
+			this.listRest[MainData.iEnterCallBackIndex].Opacity = 0.2;
+		}
+
+		public void SetMouseLeaveStyle()
+		{
+			if (MainData.iLeaveCallBackIndex > 8)
+			{
+				return;
+			}
+			if (MainData.iLeaveCallBackIndex >= 5)
+			{
+				if (this.listRadio[4].IsChecked.Value)
+				{
+					this.listRest[4].Opacity = 0.1;
+					return;
+				}
+				this.listRest[4].Opacity = 0.0;
+				return;
+			}
+			else
+			{
+				if (this.listRadio[MainData.iLeaveCallBackIndex].IsChecked.Value)
+				{
+					this.listRest[MainData.iLeaveCallBackIndex].Opacity = 0.1;
+					return;
+				}
+				this.listRest[MainData.iLeaveCallBackIndex].Opacity = 0.0;
+				return;
+			}
+		}
+
+		public void SetCheckedStyle()
+		{
+			if (MainData.iCheckedCallBackIndex > 8)
+			{
+				this.ClearAllRect();
+				return;
+			}
+			if (MainData.iCheckedCallBackIndex >= 5)
+			{
+				this.listRadio[4].IsChecked = new bool?(true);
+			}
+			else
+			{
+				this.listRadio[MainData.iCheckedCallBackIndex].IsChecked = new bool?(true);
+			}
+			foreach (Rectangle rectangle in this.listRest)
+			{
+				rectangle.Opacity = 0.0;
+			}
+		}
+
+		public Func<object> MouseEnterCallback
+		{
+			get
+			{
+				return this.mouse_enter_Callback;
+			}
+			set
+			{
+				this.mouse_enter_Callback = value;
+			}
+		}
+
+		public Func<object> MouseLeaveCallback
+		{
+			get
+			{
+				return this.mouse_leave_Callback;
+			}
+			set
+			{
+				this.mouse_leave_Callback = value;
+			}
+		}
+
+		public Func<object> CheckedCallback
+		{
+			get
+			{
+				return this.checked_Callback;
+			}
+			set
+			{
+				this.checked_Callback = value;
+			}
+		}
+
+		public void ClearAllRect()
+		{
+			using (List<Rectangle>.Enumerator enumerator = this.listRest.GetEnumerator())
+			{
+				while (enumerator.MoveNext())
+				{
+					Rectangle rectangle = enumerator.Current;
+					rectangle.Opacity = 0.0;
+				}
+			}
+			using (List<RadioButton>.Enumerator enumerator2 = this.listRadio.GetEnumerator())
+			{
+				while (enumerator2.MoveNext())
+				{
+					RadioButton radioButton = enumerator2.Current;
+					radioButton.IsChecked = new bool?(false);
+				}
+			}
+		}
+
+		public void SetStyleEffect(bool In_AllArea, int In_Area, int In_StyleIndex, byte[] In_ColorValue)
+		{
+			bool flag = In_Area == 7 && In_StyleIndex == 14;
+			if (flag)
+			{
+				In_StyleIndex = 29;
+			}
+			bool flag2 = In_Area > 2 && In_StyleIndex != 29;
+			if (!flag2)
+			{
+				byte b = byte.MaxValue;
+				bool flag3 = In_ColorValue[0] == 0 && In_ColorValue[1] == 0 && In_ColorValue[2] == 0;
+				if (flag3)
+				{
+					b = 0;
+				}
+				this.Animation1.Visibility = Visibility.Hidden;
+				this.Animation2.Visibility = Visibility.Hidden;
+				bool flag4 = this.ItemStylesName[In_StyleIndex].IndexOf("Animations") == 0;
+				if (flag4)
+				{
+					Thread.Sleep(this.SleepTime);
+					bool flag5 = !this.ItemStylesName[In_StyleIndex].Equals("Animations_Rainbow") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_Lighting") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_ColorRing") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_Planetary") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_DoubleMeteor") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Blink") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Clock") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorPulse") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorShift") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorWave") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_RainbowWave") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Visor");
+					if (flag5)
+					{
+						string text = this.ItemStylesName[In_StyleIndex];
+						string text2 = text;
+						if (text2 != null)
+						{
+							if (!(text2 == "Animations_Meteor") && !(text2 == "Animations_Stack"))
+							{
+								if (!(text2 == "Animations_Energy"))
+								{
+									if (text2 == "Animations_JCORSAIR_Marquee")
+									{
+										this.IO_Marquee.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+										this.PCH_Marquee.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+										this.JRGB_Mask.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+									}
+								}
+								else
+								{
+									this.IO_Energy_Mask.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+									this.PCH_Energy_Mask.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+									this.JRGB_Mask.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+								}
+							}
+							else
+							{
+								this.IO_Meteor_Stack_Energy.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+								this.PCH_Meteor_Stack_Energy.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+								this.JRGB_Mask.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+							}
+						}
+					}
+					bool flag6 = this.ItemStylesName[In_StyleIndex].Equals("Animations_Lighting");
+					if (flag6)
+					{
+						bool animations = this.Animations;
+						if (animations)
+						{
+							for (int i = 0; i < this.Array_Storyboard.Length; i++)
+							{
+								bool flag7 = this.Array_Storyboard[i] != null;
+								if (flag7)
+								{
+									this.Array_Storyboard[i].Stop();
+								}
+							}
+							this.BasicStyle_IO.Tag = "Stop";
+							this.BasicStyle_PCH.Tag = "Stop";
+							this.BasicStyle_JRGB.Tag = "Stop";
+							this.BasicStyle_IO.Fill = new SolidColorBrush(Color.FromArgb(byte.MaxValue, byte.MaxValue, 0, 0));
+							this.BasicStyle_PCH.Fill = new SolidColorBrush(Color.FromArgb(byte.MaxValue, byte.MaxValue, 0, 0));
+							this.BasicStyle_JRGB.Fill = new SolidColorBrush(Color.FromArgb(byte.MaxValue, byte.MaxValue, 0, 0));
+							this.BasicStyle_IO.Style = (Style)base.TryFindResource("Animation_NoAnimation");
+							this.BasicStyle_PCH.Style = (Style)base.TryFindResource("Animation_NoAnimation");
+							this.BasicStyle_JRGB.Style = (Style)base.TryFindResource("Animation_NoAnimation");
+							this.BasicStyle_IO.Tag = "Start";
+							this.BasicStyle_PCH.Tag = "Start";
+							this.BasicStyle_JRGB.Tag = "Start";
+							this.Animations = false;
+						}
+						bool flag8 = In_AllArea;
+						if (flag8)
+						{
+							for (int j = 0; j < this.Array_Storyboard.Length; j++)
+							{
+								this.Array_Storyboard[j] = (base.TryFindResource(this.ItemStylesName[In_StyleIndex] + "_" + j.ToString()) as Storyboard);
+								bool flag9 = this.Array_Storyboard[j] != null;
+								if (flag9)
+								{
+									this.Array_Storyboard[j].Begin();
+								}
+							}
+						}
+						else
+						{
+							int num = In_Area;
+							switch (num)
+							{
+							case 0:
+								this.BasicStyle_IO.Tag = "Stop";
+								break;
+							case 1:
+								this.BasicStyle_PCH.Tag = "Stop";
+								break;
+							case 2:
+								this.BasicStyle_JRGB.Tag = "Stop";
+								break;
+							}
+							this.Array_Storyboard[In_Area] = (base.TryFindResource(this.ItemStylesName[In_StyleIndex] + "_" + In_Area.ToString()) as Storyboard);
+							bool flag10 = this.Array_Storyboard[In_Area] != null;
+							if (flag10)
+							{
+								this.Array_Storyboard[In_Area].Begin();
+							}
+						}
+					}
+					else
+					{
+						bool flag11 = this.ItemStylesName[In_StyleIndex].Equals("Animations_Default");
+						if (flag11)
+						{
+							for (int k = 0; k < this.Array_Storyboard.Length; k++)
+							{
+								this.Array_Storyboard[k] = (base.TryFindResource("Animations_Rainbow" + "_" + k.ToString()) as Storyboard);
+								bool flag12 = this.Array_Storyboard[k] != null;
+								if (flag12)
+								{
+									this.Array_Storyboard[k].Begin();
+								}
+							}
+						}
+						else
+						{
+							this.Animations = true;
+							for (int l = 0; l < this.Array_Storyboard.Length; l++)
+							{
+								bool flag13 = this.Array_Storyboard[l] != null;
+								if (flag13)
+								{
+									this.Array_Storyboard[l].Stop();
+								}
+							}
+							Thread.Sleep(this.SleepTime);
+							this.Animation1.Visibility = Visibility.Visible;
+							this.Animation2.Visibility = Visibility.Visible;
+							this.Array_Storyboard[0] = (base.TryFindResource(this.ItemStylesName[In_StyleIndex]) as Storyboard);
+							bool flag14 = this.Array_Storyboard[0] != null;
+							if (flag14)
+							{
+								this.Array_Storyboard[0].Begin();
+							}
+						}
+					}
+				}
+				else
+				{
+					this.StyleResource = (base.TryFindResource(this.ItemStylesName[In_StyleIndex]) as Style);
+					bool animations2 = this.Animations;
+					if (animations2)
+					{
+						for (int m = 0; m < this.Array_Storyboard.Length; m++)
+						{
+							bool flag15 = this.Array_Storyboard[m] != null;
+							if (flag15)
+							{
+								this.Array_Storyboard[m].Stop();
+							}
+						}
+						this.BasicStyle_IO.Tag = "Stop";
+						this.BasicStyle_PCH.Tag = "Stop";
+						this.BasicStyle_JRGB.Tag = "Stop";
+						this.BasicStyle_IO.Fill = new SolidColorBrush(Color.FromArgb(byte.MaxValue, byte.MaxValue, 0, 0));
+						this.BasicStyle_PCH.Fill = new SolidColorBrush(Color.FromArgb(byte.MaxValue, byte.MaxValue, 0, 0));
+						this.BasicStyle_JRGB.Fill = new SolidColorBrush(Color.FromArgb(byte.MaxValue, byte.MaxValue, 0, 0));
+						this.BasicStyle_IO.Style = (Style)base.TryFindResource("Animation_NoAnimation");
+						this.BasicStyle_PCH.Style = (Style)base.TryFindResource("Animation_NoAnimation");
+						this.BasicStyle_JRGB.Style = (Style)base.TryFindResource("Animation_NoAnimation");
+						this.BasicStyle_IO.Tag = "Start";
+						this.BasicStyle_PCH.Tag = "Start";
+						this.BasicStyle_JRGB.Tag = "Start";
+						this.Animations = false;
+					}
+					bool flag16 = this.ItemStylesName[In_StyleIndex].Equals("Animation_Music") || this.ItemStylesName[In_StyleIndex].Equals("Animation_MusicPOP");
+					if (flag16)
+					{
+						this.Animations = true;
+						In_AllArea = true;
+					}
+					bool flag17 = In_AllArea;
+					if (flag17)
+					{
+						for (int n = 0; n < this.Array_Storyboard.Length; n++)
+						{
+							bool flag18 = this.Array_Storyboard[n] != null;
+							if (flag18)
+							{
+								this.Array_Storyboard[n].Stop();
+							}
+						}
+						this.BasicStyle_IO.Tag = "Stop";
+						this.BasicStyle_PCH.Tag = "Stop";
+						this.BasicStyle_JRGB.Tag = "Stop";
+						Thread.Sleep(this.SleepTime);
+						this.BasicStyle_IO.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+						this.BasicStyle_PCH.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+						this.BasicStyle_JRGB.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+						bool flag19 = this.StyleResource != null;
+						if (flag19)
+						{
+							this.BasicStyle_IO.Style = this.StyleResource;
+							this.BasicStyle_PCH.Style = this.StyleResource;
+							this.BasicStyle_JRGB.Style = this.StyleResource;
+							this.BasicStyle_IO.Tag = "Start";
+							this.BasicStyle_PCH.Tag = "Start";
+							this.BasicStyle_JRGB.Tag = "Start";
+						}
+					}
+					else
+					{
+						bool flag20 = In_Area > -1;
+						if (flag20)
+						{
+							bool flag21 = this.Array_Storyboard[In_Area] != null;
+							if (flag21)
+							{
+								this.Array_Storyboard[In_Area].Stop();
+							}
+							int num = In_Area;
+							int num2 = num;
+							if (num2 != 0)
+							{
+								if (num2 != 1)
+								{
+									if (num2 != 2)
+									{
+										return;
+									}
+									this.BasicStyle_JRGB.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+									bool flag22 = this.StyleResource != null;
+									if (flag22)
+									{
+										this.BasicStyle_JRGB.Tag = "Stop";
+										Thread.Sleep(this.SleepTime);
+										this.BasicStyle_JRGB.Style = this.StyleResource;
+										this.BasicStyle_JRGB.Tag = "Start";
+									}
+								}
+								else
+								{
+									this.BasicStyle_PCH.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+									bool flag23 = this.StyleResource != null;
+									if (flag23)
+									{
+										this.BasicStyle_PCH.Tag = "Stop";
+										Thread.Sleep(this.SleepTime);
+										this.BasicStyle_PCH.Style = this.StyleResource;
+										this.BasicStyle_PCH.Tag = "Start";
+									}
+								}
+							}
+							else
+							{
+								this.BasicStyle_IO.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+								bool flag24 = this.StyleResource != null;
+								if (flag24)
+								{
+									this.BasicStyle_IO.Tag = "Stop";
+									Thread.Sleep(this.SleepTime);
+									this.BasicStyle_IO.Style = this.StyleResource;
+									this.BasicStyle_IO.Tag = "Start";
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		[DebuggerNonUserCode]
+		public void InitializeComponent()
+		{
+			bool contentLoaded = this._contentLoaded;
+			if (!contentLoaded)
+			{
+				this._contentLoaded = true;
+				Uri resourceLocator = new Uri("/UC_Mystic_Light;component/animation_mb/uc_panel_7c90_1_b550.xaml", UriKind.Relative);
+				Application.LoadComponent(this, resourceLocator);
+			}
+		}
+
+		[DebuggerNonUserCode]
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		void IComponentConnector.Connect(int connectionId, object target)
+		{
+			switch (connectionId)
+			{
+			case 1:
+				this.LayoutRoot = (Grid)target;
+				break;
+			case 2:
+				this.IO_bg = (Path)target;
+				break;
+			case 3:
+				this.BasicStyle_IO = (Path)target;
+				break;
+			case 4:
+				this.Animation1 = (Grid)target;
+				break;
+			case 5:
+				this.IO_Energy_Mask = (Path)target;
+				break;
+			case 6:
+				this.IO_Rainbow_ColorRing = (Path)target;
+				break;
+			case 7:
+				this.IO_Meteor_Stack_Energy = (Path)target;
+				break;
+			case 8:
+				this.IO_Meteor2 = (Path)target;
+				break;
+			case 9:
+				this.IO_Planetary = (Path)target;
+				break;
+			case 10:
+				this.IO_Blink_ColorPulse_ColorShift = (Path)target;
+				break;
+			case 11:
+				this.IO_Clock_ColorWave = (Path)target;
+				break;
+			case 12:
+				this.IO_Marquee = (Path)target;
+				break;
+			case 13:
+				this.IO_Visor_RainbowFlashing = (Path)target;
+				break;
+			case 14:
+				this.BasicStyle_PCH = (Path)target;
+				break;
+			case 15:
+				this.Animation2 = (Grid)target;
+				break;
+			case 16:
+				this.PCH_Energy_Mask = (Path)target;
+				break;
+			case 17:
+				this.PCH_Rainbow_ColorRing = (Path)target;
+				break;
+			case 18:
+				this.PCH_Meteor_Stack_Energy = (Path)target;
+				break;
+			case 19:
+				this.PCH_Meteor2 = (Path)target;
+				break;
+			case 20:
+				this.PCH_Planetary = (Path)target;
+				break;
+			case 21:
+				this.PCH_Blink_ColorPulse_ColorShift = (Path)target;
+				break;
+			case 22:
+				this.PCH_Clock_ColorWave = (Path)target;
+				break;
+			case 23:
+				this.PCH_Marquee = (Path)target;
+				break;
+			case 24:
+				this.PCH_Visor_RainbowFlashing = (Path)target;
+				break;
+			case 25:
+				this.JRGB = (Path)target;
+				break;
+			case 26:
+				this.JRGB_2 = (Path)target;
+				break;
+			case 27:
+				this.JRGB_Mask = (Path)target;
+				break;
+			case 28:
+				this.BasicStyle_JRGB = (Path)target;
+				break;
+			case 29:
+				this.Radio = (Canvas)target;
+				break;
+			case 30:
+				this.Rect1 = (Rectangle)target;
+				break;
+			case 31:
+				this.Rect2 = (Rectangle)target;
+				break;
+			case 32:
+				this.Rect3 = (Rectangle)target;
+				break;
+			case 33:
+				this.Rect4 = (Rectangle)target;
+				break;
+			case 34:
+				this.Rect5 = (Rectangle)target;
+				break;
+			case 35:
+				this.Rect6 = (Rectangle)target;
+				break;
+			case 36:
+				this.IOCover = (RadioButton)target;
+				break;
+			case 37:
+				this.PCH = (RadioButton)target;
+				break;
+			case 38:
+				this.JRGB1 = (RadioButton)target;
+				break;
+			case 39:
+				this.JRAINBOW1 = (RadioButton)target;
+				break;
+			case 40:
+				this.JRAINBOW2 = (RadioButton)target;
+				break;
+			case 41:
+				this.JCORSAIR = (RadioButton)target;
+				break;
+			default:
+				this._contentLoaded = true;
+				break;
+			}
+		}
+
+		private bool Animations;
+
+		private Style StyleResource;
+
+		private Func<object> mouse_enter_Callback;
+
+		private Func<object> mouse_leave_Callback;
+
+		private Func<object> checked_Callback;
+
+		private Storyboard[] Array_Storyboard = new Storyboard[3];
+
+		private List<Rectangle> listRest = new List<Rectangle>();
+
+		private List<RadioButton> listRadio = new List<RadioButton>();
+
+		private int SleepTime = 10;
+
+		private string[] ItemStylesName = new string[]
+		{
+			"Animation_Off",
+			"Animations_Rainbow",
+			"Animations_Meteor",
+			"Animations_Stack",
+			"Animation_Breathing",
+			"Animation_Flashing",
+			"Animation_Doubleflashing",
+			"Animation_NoAnimation",
+			"Animations_Lighting",
+			"Animation_CPUTemp",
+			"Animation_Random",
+			"Animation_MusicPOP",
+			"Animation_MusicPOP",
+			"Animation_Music",
+			"Animation_MusicPOP",
+			"Animation_Music",
+			"Animations_ColorRing",
+			"Animations_Planetary",
+			"Animations_DoubleMeteor",
+			"Animations_Energy",
+			"Animations_JCORSAIR_Blink",
+			"Animations_JCORSAIR_Clock",
+			"Animations_JCORSAIR_ColorPulse",
+			"Animations_JCORSAIR_ColorShift",
+			"Animations_JCORSAIR_ColorWave",
+			"Animations_JCORSAIR_Marquee",
+			"Animations_JCORSAIR_Visor",
+			"Animations_RainbowFlashing",
+			"Animations_RainbowDoubleflashing",
+			"Animations_Rainbow"
+		};
+
+		internal Grid LayoutRoot;
+
+		internal Path IO_bg;
+
+		internal Path BasicStyle_IO;
+
+		internal Grid Animation1;
+
+		internal Path IO_Energy_Mask;
+
+		internal Path IO_Rainbow_ColorRing;
+
+		internal Path IO_Meteor_Stack_Energy;
+
+		internal Path IO_Meteor2;
+
+		internal Path IO_Planetary;
+
+		internal Path IO_Blink_ColorPulse_ColorShift;
+
+		internal Path IO_Clock_ColorWave;
+
+		internal Path IO_Marquee;
+
+		internal Path IO_Visor_RainbowFlashing;
+
+		internal Path BasicStyle_PCH;
+
+		internal Grid Animation2;
+
+		internal Path PCH_Energy_Mask;
+
+		internal Path PCH_Rainbow_ColorRing;
+
+		internal Path PCH_Meteor_Stack_Energy;
+
+		internal Path PCH_Meteor2;
+
+		internal Path PCH_Planetary;
+
+		internal Path PCH_Blink_ColorPulse_ColorShift;
+
+		internal Path PCH_Clock_ColorWave;
+
+		internal Path PCH_Marquee;
+
+		internal Path PCH_Visor_RainbowFlashing;
+
+		internal Path JRGB;
+
+		internal Path JRGB_2;
+
+		internal Path JRGB_Mask;
+
+		internal Path BasicStyle_JRGB;
+
+		internal Canvas Radio;
+
+		internal Rectangle Rect1;
+
+		internal Rectangle Rect2;
+
+		internal Rectangle Rect3;
+
+		internal Rectangle Rect4;
+
+		internal Rectangle Rect5;
+
+		internal Rectangle Rect6;
+
+		internal RadioButton IOCover;
+
+		internal RadioButton PCH;
+
+		internal RadioButton JRGB1;
+
+		internal RadioButton JRAINBOW1;
+
+		internal RadioButton JRAINBOW2;
+
+		internal RadioButton JCORSAIR;
+
+		private bool _contentLoaded;
+	}
+}

@@ -1,0 +1,183 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Threading;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using CommonTool;
+
+namespace UC_Dynamic.Animation_MB {
+    public partial class UC_Panel_B915_1 : UserControl {
+
+        /// <summary>
+        /// Style of the last static effect looked up. It stays null when the name is not a Style
+        /// resource, and then the paths keep their old style.
+        /// </summary>
+        Style StyleResource;
+
+        /// <summary>
+        /// Startboard
+        /// </summary>
+        Storyboard[] Array_Storyboard = new Storyboard[] { null};
+
+        /// <summary>
+        /// 燈效執行後delay(避免連續快速執行燈效動畫轉變時crush，需delay某時間後執行)
+        /// </summary>
+        int SleepTime = 10;
+
+        /// <summary>
+        /// Index is In_StyleIndex, so order must match the caller's effect list. An index outside
+        /// 0..13 throws. Names starting with "Animations" run a Storyboard; every other name is
+        /// looked up as a Style.
+        /// </summary>
+        string[] ItemStylesName = new string[] {
+            "Animation_Off",
+            "Animation_NoAnimation",
+            "Animation_Breathing",
+            "Animations_Marquee",
+            "Animations_Meteor",
+            "Animations_Lighting",
+            "Animations_ColorShift",
+            "Animations_Random",
+            "Animation_Music",
+            "Animations_Kaleidoscope",
+            "Animations_Bricks",
+            "Animations_Waterfall",
+            "Animations_Pendulum",
+            "Animations_Default"
+        };
+
+        public UC_Panel_B915_1() {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// Only area 0 or below is handled. Any positive area returns before anything is stopped. A
+        /// negative area stops running storyboards but sets no colour or style. In_ColorValue needs
+        /// at least three bytes (R, G, B).
+        /// </summary>
+        public void SetStyleEffect(bool In_AllArea,int In_Area, int In_StyleIndex, byte[] In_ColorValue) {
+
+            if (In_Area > 0) {
+                return;
+            }
+
+            // The previous storyboard is stopped first so two effects never run together on the
+            // same paths.
+            for (int i = 0; i < Array_Storyboard.Length; i++) {
+                if (Array_Storyboard[i] != null) {
+                    Array_Storyboard[i].Stop();
+                }
+            }
+
+            byte alphaData = 255;
+
+            // Pure black gets alpha 0, so the zone shows as unlit rather than as a black shape.
+            if ((In_ColorValue[0] == 0) && (In_ColorValue[1] == 0) && (In_ColorValue[2] == 0)) {
+                alphaData = 0;
+            }
+
+            //動畫呼叫...
+            if (ItemStylesName[In_StyleIndex].IndexOf("Animations") == 0) {
+
+                // "Stop" tags are set before the sleep, presumably so any style-driven animation
+                // keyed on Tag halts before the storyboard starts.
+                Path1.Tag = "Stop";
+                Path2.Tag = "Stop";
+                Path3.Tag = "Stop";
+                Path4.Tag = "Stop";
+                Path5.Tag = "Stop";
+                Path6.Tag = "Stop";
+
+                System.Threading.Thread.Sleep(SleepTime); //等待動畫先行停止
+
+                // Only these two patterns take the chosen colour. The other animations keep
+                // whatever fill their storyboard or last call left.
+                if (ItemStylesName[In_StyleIndex].Equals("Animations_Random") ||
+                    ItemStylesName[In_StyleIndex].Equals("Animations_Waterfall")) {
+
+                    Path1.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                    Path2.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                    Path3.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                    Path4.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                    Path5.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                    Path6.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                }
+
+                // Storyboard resource keys equal the effect names. A missing key is skipped
+                // silently and leaves the panel stopped.
+                Array_Storyboard[0] = TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard;
+
+                if (Array_Storyboard[0] != null) {
+                    Array_Storyboard[0].Begin();
+                }
+            }
+            //靜態模式、及靜態模式動畫切換...
+            else {
+                StyleResource = TryFindResource(ItemStylesName[In_StyleIndex]) as Style;
+
+                // Always true here, since In_Area is at most 0. A negative area therefore sets
+                // neither fill nor style.
+                if (In_Area > -1) {
+
+                    // Breathing always previews in opaque red (255,0,0), whatever colour was
+                    // passed in.
+                    if (ItemStylesName[In_StyleIndex].Equals("Animation_Breathing")) {
+                        Path1.Fill = new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
+                        Path2.Fill = new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
+                        Path3.Fill = new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
+                        Path4.Fill = new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
+                        Path5.Fill = new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
+                        Path6.Fill = new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
+                    }
+                    else {
+                        Path1.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                        Path2.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                        Path3.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                        Path4.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                        Path5.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                        Path6.Fill = new SolidColorBrush(Color.FromArgb(alphaData, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                    }
+
+                    if (StyleResource != null) {
+
+                        // Off hides the paths through opacity 0; every other static style shows
+                        // them at opacity 1.
+                        Path1.Opacity = ItemStylesName[In_StyleIndex].Equals("Animation_Off") ? 0 : 1;
+                        Path2.Opacity = ItemStylesName[In_StyleIndex].Equals("Animation_Off") ? 0 : 1;
+                        Path3.Opacity = ItemStylesName[In_StyleIndex].Equals("Animation_Off") ? 0 : 1;
+                        Path4.Opacity = ItemStylesName[In_StyleIndex].Equals("Animation_Off") ? 0 : 1;
+                        Path5.Opacity = ItemStylesName[In_StyleIndex].Equals("Animation_Off") ? 0 : 1;
+                        Path6.Opacity = ItemStylesName[In_StyleIndex].Equals("Animation_Off") ? 0 : 1;
+
+                        // Tag goes Stop, sleep, new Style, Start. The styles presumably trigger on
+                        // Tag, so this order makes the new style start fresh instead of carrying
+                        // on an old run.
+                        Path1.Tag = "Stop";
+                        Path2.Tag = "Stop";
+                        Path3.Tag = "Stop";
+                        Path4.Tag = "Stop";
+                        Path5.Tag = "Stop";
+                        Path6.Tag = "Stop";
+
+                        System.Threading.Thread.Sleep(SleepTime); //等待動畫先行停止
+
+                        Path1.Style = StyleResource;
+                        Path2.Style = StyleResource;
+                        Path3.Style = StyleResource;
+                        Path4.Style = StyleResource;
+                        Path5.Style = StyleResource;
+                        Path6.Style = StyleResource;
+
+                        Path1.Tag = "Start";
+                        Path2.Tag = "Start";
+                        Path3.Tag = "Start";
+                        Path4.Tag = "Start";
+                        Path5.Tag = "Start";
+                        Path6.Tag = "Start";
+                    }
+                }
+            }
+        }
+    }
+}

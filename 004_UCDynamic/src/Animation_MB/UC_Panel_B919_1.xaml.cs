@@ -1,0 +1,78 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace UC_Dynamic.Animation_MB
+{
+    /// <summary>
+    /// UC_Panel_B919_1.xaml 的互動邏輯
+    /// </summary>
+    public partial class UC_Panel_B919_1 : System.Windows.Controls.UserControl
+    {
+        /// <summary>
+        /// Kept in a field so the style looked up for the current call is the one applied once the
+        /// fill is set.
+        /// </summary>
+        private System.Windows.Style StyleResource;
+        System.Windows.Media.Animation.Storyboard[] Array_Storyboard = new System.Windows.Media.Animation.Storyboard[1];
+        int SleepTime = 10;
+        #region "styles"
+        /// <summary>
+        /// Indexed by In_StyleIndex, so the order is the style index contract and an index above 5
+        /// throws. Index 3 and index 5 both name the same rainbow storyboard.
+        /// </summary>
+        string[] ItemStylesName = new string[] { "Animation_Off", "Animation_NoAnimation", "Animation_Breathing", "Animations_Rainbow", "Animation_MusicColor", "Animations_Rainbow" };
+        #endregion
+        public UC_Panel_B919_1()
+        {
+            InitializeComponent();
+        }
+        public void SetStyleEffect(bool In_AllArea, int In_Area, int In_StyleIndex, byte[] In_ColorValue)
+        {
+            // Any running storyboard is stopped first so a new style never overlaps the previous
+            // animation.
+            for (int i = 0; i < Array_Storyboard.Length; i++) { if (Array_Storyboard[i] != null) { Array_Storyboard[i].Stop(); } }
+            Path_Rainbow.Tag = "Stop";
+            byte byteAlpha = 255;//預設255
+            // Pure black (0,0,0) becomes fully transparent, so choosing black shows nothing
+            // instead of a black zone.
+            if (In_ColorValue[0] == 0 && In_ColorValue[1] == 0 && In_ColorValue[2] == 0) { byteAlpha = 0; }
+            // Only names starting with "Animations" are storyboards; every other name is looked up
+            // as a Style for Path_Rainbow.
+            if (ItemStylesName[In_StyleIndex].IndexOf("Animations") == 0)
+            {
+                System.Threading.Thread.Sleep(SleepTime);
+                Array_Storyboard[0] = (System.Windows.Media.Animation.Storyboard)this.TryFindResource(ItemStylesName[In_StyleIndex]);
+                if (Array_Storyboard[0] != null) { Array_Storyboard[0].Begin(); }
+            }
+            else
+            {
+                StyleResource = (System.Windows.Style)this.TryFindResource(ItemStylesName[In_StyleIndex]);
+                Path_Rainbow.Tag = "Stop";
+                System.Threading.Thread.Sleep(SleepTime);
+
+                if (ItemStylesName[In_StyleIndex].IndexOf("Breathing") >= 0)
+                {
+                    // Breathing ignores In_ColorValue and always starts from opaque red.
+                    Path_Rainbow.Fill = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 255, 0, 0));//紅色為起始點
+                }
+                else
+                {
+                    // Music styles keep whatever fill the path already has.
+                    if (ItemStylesName[In_StyleIndex].IndexOf("Music") < 0)
+                    {
+                        Path_Rainbow.Fill = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(byteAlpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+                    }
+                }
+                // If the style resource is missing, the path keeps its old style and its Tag stays
+                // "Stop".
+                if (StyleResource != null)
+                {
+                    Path_Rainbow.Style = StyleResource;
+                    Path_Rainbow.Tag = "Start";
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+using System.Windows.Media;
+using System.Windows.Shapes;
+
+namespace UC_Dynamic.Animation_VGA {
+	public class UC_Panel_NV_Public : UserControl, IComponentConnector {
+		private Style StyleResource;
+
+		private int SleepTime = 10;
+
+		private string[] ItemStylesName = new string[] {
+			"Animation_Off",
+			"Animation_NoAnimation",
+			"Animation_Breathing",
+			"Animation_Flashing",
+			"Animation_Doubleflashing",
+			"Animation_Random",
+			"Animations_Default"
+		};
+
+		internal Grid LayoutRoot;
+
+		internal Path Path;
+
+		private bool _contentLoaded;
+
+
+		public UC_Panel_NV_Public() {
+			this.InitializeComponent();
+		}
+
+
+		public void SetStyleEffect(bool In_AllArea, int In_Area, int In_StyleIndex, byte[] In_ColorValue) {
+			this.StyleResource = (base.TryFindResource(this.ItemStylesName[In_StyleIndex]) as Style);
+			byte b = byte.MaxValue;
+			if (In_ColorValue[0] == 0 && In_ColorValue[1] == 0 && In_ColorValue[2] == 0) {
+				b = 0;
+			}
+			this.Path.Tag = "Stop";
+			Thread.Sleep(this.SleepTime);
+			if (this.ItemStylesName[In_StyleIndex].Equals("Animations_Default")) {
+				this.StyleResource = (base.TryFindResource("Animation_NoAnimation") as Style);
+				this.Path.Fill = new SolidColorBrush(Color.FromArgb(b, 69, 200, 0));
+			} else {
+				this.Path.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+			}
+			if (this.StyleResource != null) {
+				this.Path.Style = this.StyleResource;
+				this.Path.Tag = "Start";
+			}
+		}
+
+		[DebuggerNonUserCode]
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		public void InitializeComponent() {
+			if (this._contentLoaded) {
+				return;
+			}
+			this._contentLoaded = true;
+			Uri resourceLocator = new Uri("/UC_Mystic_Light;component/animation_vga/uc_panel_nv_public.xaml", UriKind.Relative);
+			Application.LoadComponent(this, resourceLocator);
+		}
+
+		[DebuggerNonUserCode]
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		void IComponentConnector.Connect(int connectionId, object target) {
+			switch (connectionId) {
+				case 1:
+					this.LayoutRoot = (Grid)target;
+					return;
+				case 2:
+					this.Path = (Path)target;
+					return;
+				default:
+					this._contentLoaded = true;
+					return;
+			}
+		}
+	}
+}

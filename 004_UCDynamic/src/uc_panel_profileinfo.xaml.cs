@@ -1,0 +1,26 @@
+using CS_CommonAPI.Manager;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+
+namespace UC_Dynamic
+{
+    /// <summary>
+    /// UC_Panel_ProfileInfo.xaml 的互動邏輯
+    /// </summary>
+    public partial class UC_Panel_ProfileInfo : UserControl
+    {
+        public UC_Panel_ProfileInfo()
+        {
+            InitializeComponent();     
+        }        
+
+        /// <summary>
+        /// Closing goes through the owning OLED panel rather than hiding this control directly.
+        /// </summary>
+        private void Button_Back_Click(object sender, RoutedEventArgs e)
+        {
+            MainData.Panel_VGA_OLED.Info_Close();
+        }
+    }
+}
