@@ -1,0 +1,68 @@
+// Stand-in for the host program: loads a plug-in assembly, starts its PluginClass in the host's
+// order, shows it in a window and prints what the plug-in sends. Usage: Host.exe <plug-in.dll>
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Management;
+using System.Reflection;
+using System.Windows;
+using System.Windows.Controls;
+using CS_CommonAPI;
+
+namespace Host
+{
+    static class Program
+    {
+        const int PluginComponentID = 1;
+
+        [STAThread]
+        static int Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: Host <plug-in assembly>");
+                return 2;
+            }
+            var assembly = Assembly.LoadFrom(args[0]);
+            var type = assembly.GetTypes().First(t => typeof(IPlugin_UI).IsAssignableFrom(t) && !t.IsAbstract);
+            var plugin = (IPlugin_UI)Activator.CreateInstance(type);
+            var app = new Application();
+
+            C_Client.Service = (id, data) => Service.Answer(id == PluginComponentID ? plugin.ComponentName() : id.ToString(), data);
+            plugin.ComponentID(PluginComponentID);
+            plugin.Transfer_StructData(PlatformInfo());
+            plugin.Transfer_ToUI((target, data) => Console.WriteLine("Transfer_ToUI {0}: {1}", target, Service.Show(data)));
+            Console.WriteLine("MainEntry: {0}", plugin.MainEntry());
+
+            var grid = new Grid();
+            plugin.MapToContent(plugin.DisplayName().FirstOrDefault(), grid);
+            var window = new Window { Title = plugin.ComponentName(), Content = grid, Width = 1280, Height = 800 };
+            window.Closed += (s, e) => plugin.Release();
+            return app.Run(window);
+        }
+
+        /// <summary>What the host reads of this PC; the platform is a gaming notebook.</summary>
+        static Struct_PlatformInfo PlatformInfo()
+        {
+            var info = new Struct_PlatformInfo
+            {
+                UI_Platform = 1,
+                Platform_Type = 1,
+                OS_LCID = CultureInfo.CurrentUICulture.LCID,
+                OS_BuildNumber = Environment.OSVersion.Version.Build
+            };
+            try
+            {
+                foreach (ManagementObject system in new ManagementObjectSearcher("SELECT Manufacturer, Model FROM Win32_ComputerSystem").Get())
+                {
+                    info.Platform_Manufacturer = Convert.ToString(system["Manufacturer"]) ?? "";
+                    info.MKT = Convert.ToString(system["Model"]) ?? "";
+                }
+                foreach (ManagementObject bios in new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_BIOS").Get())
+                    info.SN = Convert.ToString(bios["SerialNumber"]) ?? "";
+            }
+            catch { }
+            return info;
+        }
+    }
+}
