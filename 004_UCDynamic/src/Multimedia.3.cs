@@ -14,7 +14,7 @@ namespace UC_Dynamic
     public static class Multimedia
     {
 
-        public static Class_GK50LP_TKL Device_GK50LP_TKL;
+        public static Class_GK50LP_TKL Device_GK50LP_TKL = new Class_GK50LP_TKL();
         /// <summary>
         /// Only changed by the effect branches that read a fade-out speed. Any other effect, or an
         /// unmatched value, keeps the value from an earlier load.
