@@ -29,26 +29,30 @@ namespace UC_Dynamic
         }
 
         /// <summary>
-        /// Loads a GIF from a (pack) URI onto the canvas. bStretch fills the canvas's set size
-        /// instead of the GIF's own; bLoop repeats the animation; iDelay is the frame time in
-        /// hundredths of a second used for frames that give none.
+        /// Loads a GIF from a (pack) URI onto the canvas. bStart starts it at once (otherwise
+        /// Start does); bLoop repeats the animation; iDelay is the frame time in hundredths of a
+        /// second used for frames that give none.
         /// </summary>
-        public void SetGIFAnimation(string uri, Canvas canvas, bool bStretch, bool bLoop, int iDelay)
+        public void SetGIFAnimation(string uri, Canvas canvas, bool bStart, bool bLoop, int iDelay)
         {
             GifBitmapDecoder decoder = new GifBitmapDecoder(new Uri(uri, UriKind.RelativeOrAbsolute), BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnLoad);
-            SetFrames(decoder, canvas, bStretch, bLoop, iDelay);
+            SetFrames(decoder, canvas, bLoop, iDelay);
+            if (bStart)
+                Start();
         }
 
         /// <summary>
         /// Same for a GIF file on disk. The file is read completely, so it is not kept open.
         /// </summary>
-        public void SetGIFAnimation_out(string filename, Canvas canvas, bool bStretch, bool bLoop)
+        public void SetGIFAnimation_out(string filename, Canvas canvas, bool bStart, bool bLoop)
         {
             using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
             {
                 GifBitmapDecoder decoder = new GifBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnLoad);
-                SetFrames(decoder, canvas, bStretch, bLoop, 10);
+                SetFrames(decoder, canvas, bLoop, 10);
             }
+            if (bStart)
+                Start();
         }
 
         public void Start()
@@ -82,7 +86,7 @@ namespace UC_Dynamic
             timer.Interval = Delays[FrameIndex];
         }
 
-        private void SetFrames(BitmapDecoder decoder, Canvas canvas, bool bStretch, bool bLoop, int iDelay)
+        private void SetFrames(BitmapDecoder decoder, Canvas canvas, bool bLoop, int iDelay)
         {
             timer.Stop();
             Frames.Clear();
@@ -138,9 +142,8 @@ namespace UC_Dynamic
                 }
             }
 
-            image.Stretch = Stretch.Fill;
-            image.Width = bStretch && !double.IsNaN(canvas.Width) ? canvas.Width : width;
-            image.Height = bStretch && !double.IsNaN(canvas.Height) ? canvas.Height : height;
+            image.Width = width;
+            image.Height = height;
             image.Source = Frames[0];
             if (image.Parent is Panel)
                 (image.Parent as Panel).Children.Remove(image);
