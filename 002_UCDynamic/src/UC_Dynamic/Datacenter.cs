@@ -1,9 +1,5 @@
 using System;
 using CS_CommonAPI;
-using CS_CommonAPI.Delegate_Collection;
-using CS_CommonAPI.DisplayItem_Collection;
-using CS_CommonAPI.EventArguments;
-using CS_CommonAPI.EventArguments.PromotionModule;
 using System.Windows.Controls;
 using System.ComponentModel;
 using System.Windows;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Controls;
 using CS_CommonAPI;
-using CS_CommonAPI.Delegate_Collection;
 
 namespace UC_Dynamic
 {
