@@ -52,17 +52,6 @@ namespace UC_Dynamic
         }
         #endregion
 
-        #region LiveUpdate CommonApplicationData_Folder
-        public static string __FN_DAT_STORED_UPDATE_LIST__ = "StoredUpdates.json";
-        /// <summary>
-        /// Shared folder under CommonApplicationData; the list is read from &lt;that
-        /// folder&gt;\Live Update\StoredUpdates.json.
-        /// </summary>
-        public static string __FOLDER_PATH_CommonApplicationData__ = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "PELRAVEL", "One Dragon Center", "NoteBook");
-        public static string __FOLDER_NAME_APPLICATION__ = "Live Update";
-        public static string __FOLDER_PATH_TO_APPLICATION_SETTINGS__ = Path.Combine(__FOLDER_PATH_CommonApplicationData__, __FOLDER_NAME_APPLICATION__);
-        #endregion
-
 
         #region Command Definitions
         /// <summary>
@@ -384,7 +373,7 @@ namespace UC_Dynamic
 
             // This sets only a first state. The list result below overrides it, so an empty or
             // unreadable file still ends with the wait panel.
-            if (File.Exists(Path.Combine(__FOLDER_PATH_TO_APPLICATION_SETTINGS__, __FN_DAT_STORED_UPDATE_LIST__)))
+            if (File.Exists(Path.Combine(Constants.__FOLDER_PATH_TO_APPLICATION_SETTINGS__, Constants.__FN_DAT_STORED_UPDATE_LIST__)))
             {
                 IsWaitForUpdate = false;
                 IsShowingUpdate = true;
@@ -395,7 +384,7 @@ namespace UC_Dynamic
                 IsShowingUpdate = false;
             }
 
-            DrvLst_NeedToBeUpdated = LoadDrvLstFromFile(__FN_DAT_STORED_UPDATE_LIST__);
+            DrvLst_NeedToBeUpdated = LoadDrvLstFromFile(Constants.__FN_DAT_STORED_UPDATE_LIST__);
             if (DrvLst_NeedToBeUpdated.Count > 0)
             {
                 // On Win11 only entries tagged "win11" are listed. OS is never null here because
@@ -461,7 +450,7 @@ namespace UC_Dynamic
             try
             {
 
-                var filepath = Path.Combine(__FOLDER_PATH_TO_APPLICATION_SETTINGS__, filename);
+                var filepath = Path.Combine(Constants.__FOLDER_PATH_TO_APPLICATION_SETTINGS__, filename);
                 if (File.Exists(filepath))
                 {
                     LocalDrvLst = CS_CommonAPI.C_JSON.JSONDeSerializer<List<Driver>>(File.ReadAllText(filepath));
