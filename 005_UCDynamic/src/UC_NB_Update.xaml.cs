@@ -681,7 +681,7 @@ namespace UC_Dynamic
         {
             Thread_Scan = new Thread(ScanUpdate);
             IsScaning = true;
-            if ((Thread_Scan != null) && (Thread_Scan.IsAlive == false) && (Thread_Scan.ThreadState != System.Threading.ThreadState.Unstarted))
+            if ((Thread_Scan != null) && (Thread_Scan.IsAlive == false) && (Thread_Scan.ThreadState == System.Threading.ThreadState.Unstarted))
             {
                 if (System.IO.File.Exists(FullFilename_StoredUpdateList))
                 {
@@ -1094,8 +1094,8 @@ namespace UC_Dynamic
                     w_WarningMessages.IsYes = false;
                     // Uses the same 3264 × 1836 reference size that UserControl_Loaded uses for
                     // Scale_X and Scale_Y.
-                    C_ScreenView_LU.TransferWindowSize(w_WarningMessages, 3264, 1836);
-                    C_ScreenView_LU.TransferWindowPostion(w_WarningMessages, Application.Current.Windows.OfType<Window>().SingleOrDefault(x => x.IsActive).Left, Application.Current.Windows.OfType<Window>().SingleOrDefault(x => x.IsActive).Top);
+                    C_ScreenView.TransferWindowSize(w_WarningMessages, 3264, 1836);
+                    C_ScreenView.TransferWindowPostion(w_WarningMessages, Application.Current.Windows.OfType<Window>().SingleOrDefault(x => x.IsActive).Left, Application.Current.Windows.OfType<Window>().SingleOrDefault(x => x.IsActive).Top);
                     if (w_WarningMessages.ShowDialog() == true)
                     {
                         StartInstallThread();
@@ -1180,7 +1180,7 @@ namespace UC_Dynamic
                     // when installation finishes.
                     isBtnInstallClicked = false;
 
-                    if (Thread_Install != null && (!Thread_Install.IsAlive) && (Thread_Install.ThreadState != System.Threading.ThreadState.Unstarted))
+                    if (Thread_Install != null && (!Thread_Install.IsAlive) && (Thread_Install.ThreadState == System.Threading.ThreadState.Unstarted))
                     {
                         Thread_Install.Start();
                     }

@@ -32,7 +32,11 @@ namespace Host
                     if (Starts(data, 0x00, 0x08)) return Ascii("False"); // not registered
                     return None;                                         // no VGA serial, no country
                 case "LiveUpdate":
-                    if (text.StartsWith("Scan") || text == "GetScanResult") return Ascii("[]"); // no update found
+                    // Nothing is scanned or installed: the scan ends with the stored list as it is,
+                    // and an install reports done at the first progress request.
+                    if (text.StartsWith("Scan") || text == "GetScanResult") return Ascii("Succeed");
+                    if (text == "Install") return Ascii("Installing");
+                    if (text == "GetProgress") return Ascii("100");
                     return None;
                 default:
                     return None;
