@@ -1,8 +1,5 @@
 using Microsoft.Win32;
-using Newtonsoft.Json;
 using CS_CommonAPI;
-using CS_CommonAPI.Manager;
-using CS_CommonAPI.ExtendAPI;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -16,7 +13,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using UC_Dynamic.UC_TabPages;
 using System.Windows.Ink;
-using CS_CommonAPI.ExternalDevice;
 
 namespace UC_Dynamic
 {

@@ -2,7 +2,6 @@ using System;
 using PelravelHid;
 using System.Threading;
 using CS_CommonAPI;
-using CS_CommonAPI.Manager;
 
 namespace UC_Dynamic
 {

@@ -1,6 +1,5 @@
 using CS_CommonAPI;
 using Microsoft.Win32;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -11,7 +11,6 @@ namespace UC_Dynamic {
     using System.Windows.Media;
     using System.Windows.Threading;
     using Microsoft.Win32;
-    using Newtonsoft.Json;
 
     public partial class MainWindow : UserControl {
 

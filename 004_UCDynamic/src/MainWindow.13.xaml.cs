@@ -9,11 +9,8 @@ using System.Xml.Serialization;
 using System.Web.Script.Serialization;
 using System.Timers;
 using Microsoft.Win32;
-using Newtonsoft.Json;
 using System.Windows.Threading;
 using System.Xml.Linq;
-using Newtonsoft.Json.Linq;
-using CS_CommonAPI.DataStructure;
 
 namespace UC_Dynamic
 {

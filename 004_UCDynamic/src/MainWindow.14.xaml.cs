@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using System.Xml.Serialization;
 using System.Threading;
-using Newtonsoft.Json;
 using System.Management;
 using Microsoft.Win32;
 using System.Threading.Tasks;

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using CommonDynamic;
-using CommonResources;
 
 namespace UC_Dynamic
 {

@@ -7,7 +7,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using MahApp.Resources.Controls;
 using System.Windows.Media.Animation;
 
 namespace UC_Dynamic

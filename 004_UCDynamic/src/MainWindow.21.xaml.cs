@@ -1,7 +1,4 @@
 using CS_CommonAPI;
-using CS_CommonAPI.ExtensionMethod;
-using CS_CommonAPI.EntityClass;
-using CS_ComponentAPI;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using CS_CommonAPI.ManagedWmi;
 using CS_CommonAPI;
 using System;
 using System.Collections.Generic;

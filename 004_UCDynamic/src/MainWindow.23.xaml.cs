@@ -7,8 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using UC_Dynamic.Animation;
-using UC_Dynamic.Animation_Fx;
 using System.Windows.Media.Effects;
 
 using System.Windows.Interop;

@@ -1,8 +1,3 @@
-using CS_RGB_Lib;
-using CS_RGB_Lib.Lucid;
-using CS_RGB_Lib.PELRAVEL;
-using CS_RGB_Lib.MSIAR;
-using CS_RGB_Lib.MSIAR.Handlers;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;

@@ -6,12 +6,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Microsoft.Win32;
-using static CS_DynamicLighting.Common;
 using CS_DynamicLighting;
 using System.Linq;
 using Label = System.Windows.Controls.Label;
 using TextBox = System.Windows.Controls.TextBox;
-using Newtonsoft.Json.Linq;
 
 namespace UC_Dynamic
 {

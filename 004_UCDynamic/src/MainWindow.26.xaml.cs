@@ -1,25 +1,13 @@
-using MahApps.Metro.Native;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
-using CS_API;
 using CS_CommonAPI;
-using UC_PELRAVEL_NameSpace;
 using System.Runtime.Serialization.Json;
-using UC_PELRAVEL_MenuData;
-using Common;
 using System.Management;
 using Microsoft.Win32;
-using static CS_CommonAPI.Speech;
 using System.Windows.Threading;
-using static CS_CommonAPI.CSChangeTheRouge;
-using static CS_CommonAPI.CS_Log;
-using static CS_CommonAPI.CS_Audio_I2S;
-using static CS_CommonAPI.CS_WiRadarCade;
-using MahApps.Metro.Controls;
-using MahApps.Metro.Controls.Dialogs;
 
 namespace UC_Dynamic
 {

@@ -11,30 +11,7 @@ using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows.Documents;
 using CS_CommonAPI;
-using CS_CommonAPI.UIAPI;
-using CS_CommonAPI.ExtentionAPI;
 using Microsoft.Win32;
-using UC_Dynamic.Class_Device;
-using UC_Dynamic.Class_Device.Keyboard;
-using UC_Dynamic.Class_Device.Keyboard.Data;
-using UC_Dynamic.Class_Device.Mouse;
-using UC_Dynamic.Class_Device.Mouse.Data;
-using UC_Dynamic.Class_Device.Mouse.Data.Model_Type;
-using UC_Dynamic.Class_Device.Multimedia;
-using UC_Dynamic.Class_Device.Multimedia.Data;
-using UC_Dynamic.Class_Device.Panel;
-using UC_Dynamic.Class_Device.Panel.Data;
-using UC_Dynamic.Class_Device.PC;
-using UC_Dynamic.Class_Device.PC.Data;
-using UC_MS_RGB.Data;
-using UC_MS_RGB.Modules.Keyboard;
-using UC_MS_RGB.Modules.Mouse;
-using UC_MS_RGB.Modules.EarPhoneHeadPhoneSoundCard;
-using UC_MS_RGB.Modules.MousePad;
-using UC_MS_RGB.Modules.CPUCooler;
-using UC_MS_RGB.Modules.Fan;
-using UC_MS_RGB.Class_Pages;
-using UC_MS_RGB.Modules;
 
 namespace UC_Dynamic
 {

@@ -1,7 +1,5 @@
 namespace UC_Dynamic
 {
-    using CS_CommonAPI.ColorSpaceConvert;
-    using CS_CommonAPI.Manager;
     using Microsoft.Win32;
     using System;
     using System.Collections.Generic;

@@ -7,7 +7,6 @@ using System.Management;
 using System.Windows.Media.Animation;
 using Microsoft.Win32;
 using System.Windows.Controls;
-using CS_ML_Parameters_LIB;
 using System.Diagnostics;
 using System.Timers;
 
@@ -17,7 +16,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Threading;
 using UC_Dynamic.Animation_3rd;
-using CS_ML_3rd_Animation;
 
 namespace UC_Dynamic
 {

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using CS_CommonAPI;
-using CS_CommonAPI.Manager;
 using System.Management;
 using UC_Dynamic.Animation_MB;
-using Mystic_Light_MB;
 
 namespace UC_Dynamic
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CS_CommonAPI;
-using CS_CommonAPI.Manager;
-using CS_CommonAPI.ExternalDevice;
-using CS_CommonAPI.ExtendAPI;
 
 namespace UC_Dynamic
 {

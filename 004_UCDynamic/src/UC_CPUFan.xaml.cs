@@ -1,8 +1,4 @@
-using CommonAPI;
-using CommonAPI.UI;
-using IMInterface;
 using Microsoft.Win32;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -10,15 +10,9 @@ using MessageBox = System.Windows.MessageBox;
 using UserControl = System.Windows.Controls.UserControl;
 using System.Windows.Threading;
 using Microsoft.VisualBasic.CompilerServices;
-using CS_CommonAPI.ExtensionMethod;
-using CS_CommonAPI.ManagedWsaLib;
-using Mystic.Program.Service.Lightning;
-using UC_Dynamic.ViewModel;
 using UC_Dynamic.Animation_MB;
 using UC_Dynamic.Animation_3rd;
 using UC_Dynamic.Animation_VGA;
-using UC_Dynamic.Animation_KB;
-using UC_Dynamic.Animation_Else;
 
 namespace UC_Dynamic
 {

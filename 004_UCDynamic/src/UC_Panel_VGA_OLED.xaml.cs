@@ -10,8 +10,6 @@ using System.IO;
 using System.Windows.Threading;
 using Microsoft.Win32;
 using System.Security.Principal;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 namespace UC_Dynamic
 {

@@ -1,4 +1,3 @@
-using CS_CommonAPI.Manager;
 using Microsoft.Win32;
 using System;
 using System.Threading;

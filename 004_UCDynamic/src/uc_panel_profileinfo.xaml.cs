@@ -1,4 +1,3 @@
-using CS_CommonAPI.Manager;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Threading;
-using CS_CommonAPI.Manager;
 using CS_CommonAPI;
 
 namespace UC_Dynamic

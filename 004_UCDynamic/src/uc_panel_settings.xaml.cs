@@ -7,9 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Threading;
-using CS_CommonAPI.Manager;
 using Microsoft.Win32;
-using DataCenter;
 
 
 namespace UC_Dynamic
