@@ -3,7 +3,7 @@ namespace UC_Dynamic
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
-    public partial class MainWindow : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+    public partial class MainWindow : System.Windows.Controls.UserControl
     {
         /// <summary>
         /// Always hides the direction control; no part, chip or style is checked, so direction is

@@ -9,80 +9,8 @@ namespace UC_Dynamic
 	using System.Windows.Threading;
 	using UC_Dynamic.Animation_MB;
 
-	public partial class MainWindow : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+	public partial class MainWindow : System.Windows.Controls.UserControl
 	{
-		public UC_Panel_7B45_2 Panel_7B45_2;
-
-		public UC_Panel_7B16_1_B360 Panel_7B16_1_B360;
-
-		public UC_Panel_7B10_1_Z390 Panel_7B10_1_Z390;
-
-		public UC_Panel_7B12_1_Z390 Panel_7B12_1_Z390;
-
-		public UC_Panel_7B17_1_Z390 Panel_7B17_1_Z390;
-
-		public UC_Panel_7B17_2_Z390 Panel_7B17_2_Z390;
-
-		public UC_Panel_7B18_1_Z390 Panel_7B18_1_Z390;
-
-		public UC_Panel_7B50_1_Z390M Panel_7B50_1_Z390M;
-
-		public UC_Panel_7C70_1_Z490 Panel_7C70_1_Z490;
-
-		public UC_Panel_7C71_1_Z490 Panel_7C71_1_Z490;
-
-		public UC_Panel_7C73_1_Z490 Panel_7C73_1_Z490;
-
-		public UC_Panel_7C75_2_Z490 Panel_7C75_2_Z490;
-
-		public UC_Panel_7C76_1_Z490M Panel_7C76_1_Z490M;
-
-		public UC_Panel_7C79_1_Z490 Panel_7C79_1_Z490;
-
-		public UC_Panel_7C80_1_Z490 Panel_7C80_1_Z490;
-
-		public UC_Panel_7C81_1_B460 Panel_7C81_1_B460;
-
-		public UC_Panel_7C06_1_X299 Panel_7C06_1_X299;
-
-		public UC_Panel_7C05_1_X299M Panel_7C05_1_X299M;
-
-		public UC_Panel_7B77_1_X470 Panel_7B77_1_X470;
-
-		public UC_Panel_7B78_1_X470 Panel_7B78_1_X470;
-
-		public UC_Panel_7B85_1_B450 Panel_7B85_1_B450;
-
-		public UC_Panel_7B92_1_X399 Panel_7B92_1_X399;
-
-		public UC_Panel_7C37_1_X570 Panel_7C37_1_X570;
-
-		public UC_Panel_7C37_2_X570 Panel_7C37_2_X570;
-
-		public UC_Panel_7C34_1_X570 Panel_7C34_1_X570;
-
-		public UC_Panel_7C35_1_X570 Panel_7C35_1_X570;
-
-		public UC_Panel_7C36_1_X570 Panel_7C36_1_X570;
-
-		public UC_Panel_7B93_1_X570 Panel_7B93_1_X570;
-
-		public UC_Panel_7C84_1_X570 Panel_7C84_1_X570;
-
-		public UC_Panel_7C59_1_X590 Panel_7C59_1_X590;
-
-		public UC_Panel_7C90_1_B550 Panel_7C90_1_B550;
-
-		public UC_Panel_7C91_1_B550 Panel_7C91_1_B550;
-
-		public UC_Panel_7C91_2_B550 Panel_7C91_2_B550;
-
-		public UC_Panel_7C56_1_B550 Panel_7C56_1_B550;
-
-		public UC_Panel_B926_1 Panel_B926_1;
-
-		public List<PartItem> tempList;
-
 		/// <summary>
 		/// Hover-enter handler for the device in tempList[0]. tempList must hold at least one item,
 		/// since element 0 is read with no check. The method always returns null; callers get

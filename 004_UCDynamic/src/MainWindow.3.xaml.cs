@@ -14,7 +14,7 @@ namespace UC_Dynamic
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
-    public partial class MainWindow : UserControl, IComponentConnector
+    public partial class MainWindow : UserControl
     {
         public void Initial()
         {

@@ -17,7 +17,7 @@ namespace UC_Dynamic
 	/// <summary>
 	/// MainWindow.xaml 的互動邏輯
 	/// </summary>
-	public partial class MainWindow : UserControl, IComponentConnector
+	public partial class MainWindow : UserControl
 	{
 		/// <summary>
 		/// Single handler for every combo box in the control, told apart by the sender's Name. An

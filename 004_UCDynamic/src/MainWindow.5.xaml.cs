@@ -24,7 +24,6 @@ namespace UC_Dynamic
     /// </summary>
     public partial class MainWindow : UserControl
     {
-        public Canvas Canvas_Option_Panel;
         private void RadioButton_Profile1_Checked(object sender, RoutedEventArgs e)
         {
             if (bInited)

@@ -15,7 +15,7 @@ using System.Windows.Media.Animation;
 
 namespace UC_Dynamic
 {
-	public partial class MainWindow : UserControl, IComponentConnector
+	public partial class MainWindow : UserControl
 	{
 		/// <summary>
 		/// Renames the profile when Return is pressed. tempCurrentProfileName holds the last

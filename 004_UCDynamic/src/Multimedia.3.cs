@@ -10,7 +10,7 @@ namespace UC_Dynamic
     /// Holds the shared device object and the two values read back from it that have no slot in the
     /// part item, so other code can read them after loading.
     /// </summary>
-    public static class Multimedia
+    public static partial class Multimedia
     {
 
         public static Class_GK50LP_TKL Device_GK50LP_TKL;

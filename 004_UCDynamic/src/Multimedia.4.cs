@@ -6,7 +6,7 @@ namespace UC_Dynamic
     /// Collects the on-screen key selectors of the GK71 panel into the per-layout lists, and builds
     /// the custom lighting command for the active layout.
     /// </summary>
-    public static class Multimedia
+    public static partial class Multimedia
     {
         // MM 按鈕可選清單
 
