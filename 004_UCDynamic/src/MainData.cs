@@ -276,7 +276,7 @@ namespace UC_Dynamic
         /// sent, and characters outside ASCII are encoded as '?'. Nothing is read back from the
         /// service.
         /// </summary>
-        public static void SetRegKey(string KeyPath, string KeyName, Object KeyValue, RegistryValueKind Kind)
+        public static void SetRegKey(string KeyPath, string KeyName, Object KeyValue, RegistryValueKind Kind = RegistryValueKind.String)
         {
             string msgLocal = "";
 

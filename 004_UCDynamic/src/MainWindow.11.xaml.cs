@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -76,7 +77,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_Off.Count; i++)
 					{
 						if (MainData.List_PartItem[list_Off[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_Off[i]].MainDevice + "|" + MainData.List_PartItem[list_Off[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_Off[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_Off[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_Off[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_Off[i]].ItemType.Equals("T0E"))
@@ -93,7 +94,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_NoAnimation.Count; i++)
 					{
 						if (MainData.List_PartItem[list_NoAnimation[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_NoAnimation[i]].MainDevice + "|" + MainData.List_PartItem[list_NoAnimation[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_NoAnimation[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_NoAnimation[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_NoAnimation[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_NoAnimation[i]].ItemType.Equals("T0E"))
@@ -111,7 +112,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_Breathing.Count; i++)
 					{
 						if (MainData.List_PartItem[list_Breathing[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_Breathing[i]].MainDevice + "|" + MainData.List_PartItem[list_Breathing[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_Breathing[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_Breathing[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_Breathing[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_Breathing[i]].ItemType.Equals("T0E"))
@@ -129,7 +130,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_Flashing.Count; i++)
 					{
 						if (MainData.List_PartItem[list_Flashing[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_Flashing[i]].MainDevice + "|" + MainData.List_PartItem[list_Flashing[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_Flashing[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_Flashing[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_Flashing[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_Flashing[i]].ItemType.Equals("T0E"))
@@ -147,7 +148,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_Marquee.Count; i++)
 					{
 						if (MainData.List_PartItem[list_Marquee[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_Marquee[i]].MainDevice + "|" + MainData.List_PartItem[list_Marquee[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_Marquee[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_Marquee[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_Marquee[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_Marquee[i]].ItemType.Equals("T0E"))
@@ -165,7 +166,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_Rainbow.Count; i++)
 					{
 						if (MainData.List_PartItem[list_Rainbow[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_Rainbow[i]].MainDevice + "|" + MainData.List_PartItem[list_Rainbow[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_Rainbow[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_Rainbow[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_Rainbow[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_Rainbow[i]].ItemType.Equals("T0E"))
@@ -182,7 +183,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_ColorShift.Count; i++)
 					{
 						if (MainData.List_PartItem[list_ColorShift[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_ColorShift[i]].MainDevice + "|" + MainData.List_PartItem[list_ColorShift[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_ColorShift[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_ColorShift[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_ColorShift[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_ColorShift[i]].ItemType.Equals("T0E"))
@@ -197,7 +198,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_Lapped.Count; i++)
 					{
 						if (MainData.List_PartItem[list_Lapped[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_Lapped[i]].MainDevice + "|" + MainData.List_PartItem[list_Lapped[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_Lapped[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_Lapped[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_Lapped[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_Lapped[i]].ItemType.Equals("T0E"))
@@ -212,7 +213,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_Sequence.Count; i++)
 					{
 						if (MainData.List_PartItem[list_Sequence[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_Sequence[i]].MainDevice + "|" + MainData.List_PartItem[list_Sequence[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_Sequence[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_Sequence[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_Sequence[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_Sequence[i]].ItemType.Equals("T0E"))
@@ -227,7 +228,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_Music.Count; i++)
 					{
 						if (MainData.List_PartItem[list_Music[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_Music[i]].MainDevice + "|" + MainData.List_PartItem[list_Music[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_Music[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_Music[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_Music[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_Music[i]].ItemType.Equals("T0E"))
@@ -245,7 +246,7 @@ namespace UC_Dynamic
 					for (int i = 0; i < list_CPUTemp.Count; i++)
 					{
 						if (MainData.List_PartItem[list_CPUTemp[i]].ItemType.IndexOf("V") > -1)
-							text = text + MainData.List_PartItem[list_CPUTemp[i]].MainDevice + "|" + MainData.List_PartItem[list_CPUTemp[i]].ExtendParameter1[1] + ",";
+							text = text + MainData.List_PartItem[list_CPUTemp[i]].MainDevice + "|" + ((List<int>)MainData.List_PartItem[list_CPUTemp[i]].ExtendParameter1)[1] + ",";
 						else if (MainData.List_PartItem[list_CPUTemp[i]].ItemType.IndexOf("S01") > -1)
 							text += "SLI,";
 						else if (MainData.List_PartItem[list_CPUTemp[i]].ItemType.Equals("T0E"))
@@ -325,7 +326,7 @@ namespace UC_Dynamic
 						// MainDevice_ExtendParameter1[1].
 						if (tempList[0].ItemType.IndexOf("V0") > -1)
 						{
-							string main_section = MainData.List_PartItem[tempList[0].Index].MainDevice + "_" + MainData.List_PartItem[tempList[0].Index].ExtendParameter1[1];
+							string main_section = MainData.List_PartItem[tempList[0].Index].MainDevice + "_" + ((List<int>)MainData.List_PartItem[tempList[0].Index].ExtendParameter1)[1];
 							ini.IniWriteValue(main_section, "LEDEffect", MainData.List_PartItem[tempList[0].Index].LEDEffect.ToString());
 							ini.IniWriteValue(main_section, "StyleSelectIndex", MainData.List_PartItem[tempList[0].Index].StyleSelectIndex.ToString());
 							ini.IniWriteValue(main_section, "ColorR", MainData.List_PartItem[tempList[0].Index].RGBValue[0].ToString());
@@ -345,7 +346,7 @@ namespace UC_Dynamic
 							int m = tempList[0].Index - 1;
 							for (int k = 0; k < tempList.Count + 1; k++)
 							{
-								string main_section = MainData.List_PartItem[m].MainDevice + "_" + MainData.List_PartItem[m].ExtendParameter1[1];
+								string main_section = MainData.List_PartItem[m].MainDevice + "_" + ((List<int>)MainData.List_PartItem[m].ExtendParameter1)[1];
 								string slave_key;
 								// A part with exactly one DeviceName gets that name as a suffix on
 								// every key, so several parts can share one section. A part with

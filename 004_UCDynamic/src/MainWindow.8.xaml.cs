@@ -31,7 +31,7 @@ namespace UC_Dynamic
 
             bSelectParty = false;
 
-            foreach (UserControl_StackBTN item in StackButtonArray)
+            foreach (UserControl_SyncBTN item in StackButtonArray)
             {
                 if (item != null)
                 {
@@ -653,7 +653,7 @@ namespace UC_Dynamic
                 sStyleName = MainData.List_PartItem[index].Style[i].ToString();
                 // The display name comes from a resource key built as "StringStyle" plus the style
                 // name. If the key is missing, the name is null.
-                sName = (string)this.MainData.main_entry.TryFindResource("StringStyle" + sStyleName);
+                sName = (string)MainData.main_entry.TryFindResource("StringStyle" + sStyleName);
                 cItem.name.Text = sName;
                 cItem.SetNameProperty(sName);
                 // A missing style image throws when the pack URI is resolved. The exception is
@@ -732,7 +732,7 @@ namespace UC_Dynamic
                 UserControl_StyleCBItem cItem = new UserControl_StyleCBItem(i);
 
                 sStyleName = listAllSyncStyles[i];
-                sName = (string)this.MainData.main_entry.TryFindResource("StringStyle" + sStyleName);
+                sName = (string)MainData.main_entry.TryFindResource("StringStyle" + sStyleName);
                 cItem.name.Text = sName;
                 cItem.SetNameProperty(sName);
                 try
