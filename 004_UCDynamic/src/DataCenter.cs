@@ -13,6 +13,14 @@ namespace UC_Dynamic
         internal static int ComponentID = new int();
         internal static Struct_PlatformInfo PlatformInfo;
 
+        /// <summary>
+        /// Platform kinds beyond the host's Platform_Type values 1 (NB), 2 (SPB) and 3 (MB).
+        /// </summary>
+        internal enum Platform_Type_enum
+        {
+            TwoZone = 4,
+        }
+
         public const int SC_KEYMENU = 0xF100;
         public const int WM_SYSCOMMAND = 0x0112;
 
