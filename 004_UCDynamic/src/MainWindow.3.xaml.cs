@@ -1,7 +1,5 @@
 namespace UC_Dynamic
 {
-    using CS_CommonAPI.ColorSpaceConvert;
-    using CS_CommonAPI.Manager;
     using Microsoft.Win32;
     using System;
     using System.Collections.Generic;
@@ -16,7 +14,7 @@ namespace UC_Dynamic
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
-    public partial class MainWindow : UserControl, IComponentConnector
+    public partial class MainWindow : UserControl
     {
         public void Initial()
         {

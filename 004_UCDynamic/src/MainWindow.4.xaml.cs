@@ -11,14 +11,13 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
-using ThanksLib;
 
 namespace UC_Dynamic
 {
 	/// <summary>
 	/// MainWindow.xaml 的互動邏輯
 	/// </summary>
-	public partial class MainWindow : UserControl, IComponentConnector
+	public partial class MainWindow : UserControl
 	{
 		/// <summary>
 		/// Single handler for every combo box in the control, told apart by the sender's Name. An

@@ -1,5 +1,4 @@
 using CS_CommonAPI;
-using CS_CommonAPI.UIComponent;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,7 +15,7 @@ using System.Windows.Media.Animation;
 
 namespace UC_Dynamic
 {
-	public partial class MainWindow : UserControl, IComponentConnector
+	public partial class MainWindow : UserControl
 	{
 		/// <summary>
 		/// Renames the profile when Return is pressed. tempCurrentProfileName holds the last

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using CS_CommonAPI;
-using CS_CommonAPI.Manager;
 using System.Management;
 using UC_Dynamic.Animation_MB;
-using Mystic_Light_MB;
 
 namespace UC_Dynamic
 {
@@ -15,118 +13,6 @@ namespace UC_Dynamic
     /// </summary>
     public partial class MainWindow : UserControl
     {
-        #region 7B45_2
-        public UC_Panel_7B45_2 Panel_7B45_2;
-        #endregion
-        #region 7B16_1_B360 
-        public UC_Panel_7B16_1_B360 Panel_7B16_1_B360;
-        #endregion
-        #region 7B10_1_Z390
-        public UC_Panel_7B10_1_Z390 Panel_7B10_1_Z390;
-        #endregion
-        #region 7B12_1_Z390
-        public UC_Panel_7B12_1_Z390 Panel_7B12_1_Z390;
-        #endregion
-        #region 7B17_1_Z390
-        public UC_Panel_7B17_1_Z390 Panel_7B17_1_Z390;
-        #endregion
-        #region 7B17_2_Z390
-        public UC_Panel_7B17_2_Z390 Panel_7B17_2_Z390;
-        #endregion
-        #region 7B18_1_Z390
-        public UC_Panel_7B18_1_Z390 Panel_7B18_1_Z390;
-        #endregion
-        #region 7B50_1_Z390M
-        public UC_Panel_7B50_1_Z390M Panel_7B50_1_Z390M;
-        #endregion
-        #region 7C70_1_Z490
-        public UC_Panel_7C70_1_Z490 Panel_7C70_1_Z490;
-        #endregion
-        #region 7C71_1_Z490
-        public UC_Panel_7C71_1_Z490 Panel_7C71_1_Z490;
-        #endregion
-        #region 7C73_1_Z490 
-        public UC_Panel_7C73_1_Z490 Panel_7C73_1_Z490;
-        #endregion
-        #region 7C75_2_Z490 
-        public UC_Panel_7C75_2_Z490 Panel_7C75_2_Z490;
-        #endregion
-        #region 7C76_1_Z490M 
-        public UC_Panel_7C76_1_Z490M Panel_7C76_1_Z490M;
-        #endregion
-        #region 7C79_1_Z490 
-        public UC_Panel_7C79_1_Z490 Panel_7C79_1_Z490;
-        #endregion
-        #region 7C80_1_Z490 
-        public UC_Panel_7C80_1_Z490 Panel_7C80_1_Z490;
-        #endregion
-        #region 7C81_1_B460 
-        public UC_Panel_7C81_1_B460 Panel_7C81_1_B460;
-        #endregion
-        #region 7C06_1_X299
-        public UC_Panel_7C06_1_X299 Panel_7C06_1_X299;
-        #endregion
-        #region 7C05_1_X299M
-        public UC_Panel_7C05_1_X299M Panel_7C05_1_X299M;
-        #endregion
-        #region 7B77_1_X470     
-        public UC_Panel_7B77_1_X470 Panel_7B77_1_X470;
-        #endregion
-        #region 7B78_1_X470       
-        public UC_Panel_7B78_1_X470 Panel_7B78_1_X470;
-        #endregion
-        #region 7B85_1_B450       
-        public UC_Panel_7B85_1_B450 Panel_7B85_1_B450;
-        #endregion
-        #region 7B92_1_X399       
-        public UC_Panel_7B92_1_X399 Panel_7B92_1_X399;
-        #endregion
-        #region 7C37_1_X570
-        public UC_Panel_7C37_1_X570 Panel_7C37_1_X570;
-        #endregion
-        #region 7C37_2_X570 
-        public UC_Panel_7C37_2_X570 Panel_7C37_2_X570;
-        #endregion
-        #region 7C34_1_X570       
-        public UC_Panel_7C34_1_X570 Panel_7C34_1_X570;
-        #endregion
-        #region 7C35_1_X570       
-        public UC_Panel_7C35_1_X570 Panel_7C35_1_X570;
-        #endregion
-        #region 7C36_1_X570       
-        public UC_Panel_7C36_1_X570 Panel_7C36_1_X570;
-        #endregion
-        #region 7B93_1_X570     
-        public UC_Panel_7B93_1_X570 Panel_7B93_1_X570;
-        #endregion
-        #region 7C84_1_X570       
-        public UC_Panel_7C84_1_X570 Panel_7C84_1_X570;
-        #endregion
-        #region 7C59_1_X590       
-        public UC_Panel_7C59_1_X590 Panel_7C59_1_X590;
-        #endregion
-        #region 7C90_1_B550       
-        public UC_Panel_7C90_1_B550 Panel_7C90_1_B550;
-        #endregion
-        #region 7C91_1_B550
-        public UC_Panel_7C91_1_B550 Panel_7C91_1_B550;
-        #endregion
-        #region 7C91_2_B550
-        public UC_Panel_7C91_2_B550 Panel_7C91_2_B550;
-        #endregion
-        #region 7C56_1_B550       
-        public UC_Panel_7C56_1_B550 Panel_7C56_1_B550;
-        #endregion
-        #region B926_1
-        public UC_Panel_B926_1 Panel_B926_1;
-        #endregion
-
-        /// <summary>
-        /// Read by ClearAllRect, which needs at least one element whose MainDevice names the
-        /// detected device.
-        /// </summary>
-        public List<PartItem> tempList;
-
 
         #region ClearAllRect
 

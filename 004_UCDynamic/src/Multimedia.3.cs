@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 
-using CS_CommonAPI.ManagedCommon;
 
 namespace UC_Dynamic
 {
@@ -11,7 +10,7 @@ namespace UC_Dynamic
     /// Holds the shared device object and the two values read back from it that have no slot in the
     /// part item, so other code can read them after loading.
     /// </summary>
-    public static class Multimedia
+    public static partial class Multimedia
     {
 
         public static Class_GK50LP_TKL Device_GK50LP_TKL = new Class_GK50LP_TKL();
