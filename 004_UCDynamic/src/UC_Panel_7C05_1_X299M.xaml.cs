@@ -1,16 +1,11 @@
 using System;
-using CA_Device_Base;
-using MB_PCH;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
-using MB_Mystic_Light;
 using System.Threading;
-using UC_Class;
-using CM_Device;
 namespace UC_Dynamic
 {
     namespace Animation_MB

@@ -8,7 +8,6 @@ namespace UC_Dynamic.Animation_3rd
     using System.Windows.Shapes;
     using System.Windows.Media.Animation;
 
-    using Multimedia;
 
     public partial class UC_Panel_GK30 : UserControl
     {

@@ -7,7 +7,6 @@ namespace UC_Dynamic.Animation_3rd {
     using System.Windows.Controls;
     using System.Windows.Media;
     using System.Windows.Media.Animation;
-    using CS_CommonAPI.Class_API;
 
     public partial class UC_Panel_GK71 : UserControl {
         /// <summary>

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Threading;
-using CA;
 
 namespace UC_Dynamic.Animation_3rd
 {

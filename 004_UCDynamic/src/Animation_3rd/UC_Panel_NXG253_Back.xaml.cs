@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using UC_Dynamic.ColorBrush;
 
 namespace UC_Dynamic.Animation_3rd
 {

@@ -1,4 +1,3 @@
-using MainUI_STYLE.XAML_Layout;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
@@ -13,7 +12,6 @@ using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
-using UC_Dynamic.Common;
 
 namespace UC_Dynamic.Animation_MB
 {

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
-using UC_Dynamic.MainData_MB;
 
 
 namespace UC_Dynamic.Animation_MB

@@ -5,7 +5,6 @@ namespace UC_Dynamic.Animation_MB
     using System.Threading;
     using System.Windows.Media;
     using System.Windows.Shapes;
-    using UC_Mystic_Light;
 
     public partial class UC_Panel_7C37_1_X570 : System.Windows.Controls.UserControl
     {

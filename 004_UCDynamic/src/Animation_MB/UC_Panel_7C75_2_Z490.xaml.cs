@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
-using MainData_namespace;
 
 namespace UC_Dynamic.Animation_MB
 {

@@ -1,4 +1,3 @@
-using CS_Marshal;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -6,7 +6,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 using System.Threading;
-using UC_Mystic_Light;
 
 namespace UC_Dynamic.Animation_MB
 {

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using CommonTool;
 
 namespace UC_Dynamic.Animation_MB {
 

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Windows;
-using CommonAPI_Norrano;
 using System.IO.Ports;
 
 namespace UC_Dynamic.Animation_MB

@@ -5,7 +5,6 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Windows.Media.Effects;
 using System.Windows;
-using CommonAPI_Norrano;
 using System.IO.Ports;
 using System.Windows.Media.Animation; //Storyboard使用
 
