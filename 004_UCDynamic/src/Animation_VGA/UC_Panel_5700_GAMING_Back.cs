@@ -11,7 +11,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 
 namespace UC_Dynamic.Animation_VGA {
-	public class UC_Panel_5700_GAMING_Back : UserControl, IComponentConnector {
+	public partial class UC_Panel_5700_GAMING_Back : UserControl {
 		private Style StyleResource;
 
 		private Storyboard[] Array_Storyboard = new Storyboard[1];
@@ -30,27 +30,6 @@ namespace UC_Dynamic.Animation_VGA {
 			"Animation_Doubleflashing",
 			"Animations_Rainbow"
 		};
-
-		internal Grid LayoutRoot;
-
-		internal Path Keep;
-
-		internal Path Path_all;
-
-		internal Grid Animation;
-
-		internal Path Magic;
-
-		internal Path Rainbow;
-
-		internal Path FadeIn1;
-
-		internal Path FadeIn2;
-
-		internal Path ColorShift;
-
-		private bool _contentLoaded;
-
 
 		public UC_Panel_5700_GAMING_Back() {
 			this.InitializeComponent();
@@ -95,55 +74,6 @@ namespace UC_Dynamic.Animation_VGA {
 						}
 					}
 				}
-			}
-		}
-
-		[DebuggerNonUserCode]
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		public void InitializeComponent() {
-			if (this._contentLoaded) {
-				return;
-			}
-			this._contentLoaded = true;
-			Uri resourceLocator = new Uri("/UC_Mystic_Light;component/animation_vga/uc_panel_5700_gaming_back.xaml", UriKind.Relative);
-			Application.LoadComponent(this, resourceLocator);
-		}
-
-		[DebuggerNonUserCode]
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[EditorBrowsable(EditorBrowsableState.Never)]
-		void IComponentConnector.Connect(int connectionId, object target) {
-			switch (connectionId) {
-				case 1:
-					this.LayoutRoot = (Grid)target;
-					return;
-				case 2:
-					this.Keep = (Path)target;
-					return;
-				case 3:
-					this.Path_all = (Path)target;
-					return;
-				case 4:
-					this.Animation = (Grid)target;
-					return;
-				case 5:
-					this.Magic = (Path)target;
-					return;
-				case 6:
-					this.Rainbow = (Path)target;
-					return;
-				case 7:
-					this.FadeIn1 = (Path)target;
-					return;
-				case 8:
-					this.FadeIn2 = (Path)target;
-					return;
-				case 9:
-					this.ColorShift = (Path)target;
-					return;
-				default:
-					this._contentLoaded = true;
-					return;
 			}
 		}
 	}

@@ -10,7 +10,7 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 
 namespace UC_Dynamic.Animation_VGA {
-	public class UC_Panel_NV_Public : UserControl, IComponentConnector {
+	public partial class UC_Panel_NV_Public : UserControl {
 		private Style StyleResource;
 
 		private int SleepTime = 10;
@@ -24,13 +24,6 @@ namespace UC_Dynamic.Animation_VGA {
 			"Animation_Random",
 			"Animations_Default"
 		};
-
-		internal Grid LayoutRoot;
-
-		internal Path Path;
-
-		private bool _contentLoaded;
-
 
 		public UC_Panel_NV_Public() {
 			this.InitializeComponent();
@@ -54,34 +47,6 @@ namespace UC_Dynamic.Animation_VGA {
 			if (this.StyleResource != null) {
 				this.Path.Style = this.StyleResource;
 				this.Path.Tag = "Start";
-			}
-		}
-
-		[DebuggerNonUserCode]
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		public void InitializeComponent() {
-			if (this._contentLoaded) {
-				return;
-			}
-			this._contentLoaded = true;
-			Uri resourceLocator = new Uri("/UC_Mystic_Light;component/animation_vga/uc_panel_nv_public.xaml", UriKind.Relative);
-			Application.LoadComponent(this, resourceLocator);
-		}
-
-		[DebuggerNonUserCode]
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[EditorBrowsable(EditorBrowsableState.Never)]
-		void IComponentConnector.Connect(int connectionId, object target) {
-			switch (connectionId) {
-				case 1:
-					this.LayoutRoot = (Grid)target;
-					return;
-				case 2:
-					this.Path = (Path)target;
-					return;
-				default:
-					this._contentLoaded = true;
-					return;
 			}
 		}
 	}
