@@ -98,8 +98,6 @@ namespace UC_Dynamic.Animation_MB
 
         private void UC_Panel_7B12_1_Z390_Checked(object sender, RoutedEventArgs e)
         {
-            // No button is named "JCORSAIR_STRIP", so checking JCORSAIR falls to default. That
-            // path sets index 4 without calling CheckedCallback.
             switch ((sender as RadioButton).Name)
             {
                 case "IOCover":
@@ -120,7 +118,7 @@ namespace UC_Dynamic.Animation_MB
                     MainData.iCheckedCallBackIndex = 3;
                     CheckedCallback();
                     break;
-                case "JCORSAIR_STRIP":
+                case "JCORSAIR":
                     if (MainData.iCheckedCallBackIndex <= 4)
                     {
                         MainData.iCheckedCallBackIndex = 4;
