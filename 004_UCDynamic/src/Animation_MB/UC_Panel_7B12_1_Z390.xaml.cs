@@ -8,7 +8,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
-using WPF_Common;
 
 namespace UC_Dynamic.Animation_MB
 {
@@ -99,8 +98,6 @@ namespace UC_Dynamic.Animation_MB
 
         private void UC_Panel_7B12_1_Z390_Checked(object sender, RoutedEventArgs e)
         {
-            // No button is named "JCORSAIR_STRIP", so checking JCORSAIR falls to default. That
-            // path sets index 4 without calling CheckedCallback.
             switch ((sender as RadioButton).Name)
             {
                 case "IOCover":
@@ -121,7 +118,7 @@ namespace UC_Dynamic.Animation_MB
                     MainData.iCheckedCallBackIndex = 3;
                     CheckedCallback();
                     break;
-                case "JCORSAIR_STRIP":
+                case "JCORSAIR":
                     if (MainData.iCheckedCallBackIndex <= 4)
                     {
                         MainData.iCheckedCallBackIndex = 4;
