@@ -144,6 +144,7 @@ namespace UC_Dynamic
                         C_Log.Print("Exchange after");
                         // Removed so the same state cannot be redeemed twice.
                         List_State.Remove(_find[0]);
+                        Class_Login.Social_Login_Result(State.Token, "google");
                     }
                 }
                 else

@@ -282,6 +282,52 @@ namespace UC_Dynamic
             Get_Language();
         }
 
+        /// <summary>
+        /// End of a Google or Facebook sign-in. A known account is logged in as the e-mail sign-in
+        /// does, and its first unregistered product is left for the registration pop-up
+        /// ("PELRAVEL"); an unknown one is left for the create-account pop-up ("Google").
+        /// PluginClass opens either once this page and the main window are showing.
+        /// </summary>
+        public static void Social_Login_Result(OAuthToken_New token, string platform)
+        {
+            UserData.AccessToken = token.AccessToken;
+            UserData.Email = token.Email;
+            UserData.Id = token.Id;
+            UserData.LoginPlatform = platform;
+            UserData_To_Account();
+            Check_WebInfo();
+            if (!Return_Login_Account(UserData.Email, "", platform, UserData.Id))
+            {
+                IsLoginGoogle = "Google";
+                return;
+            }
+            Login_Status = true;
+            Create_Login_Status_File();
+            Save_Login_Data(platform);
+            Clear_Registration();
+            if (!DB.Create_DB_My_Device())
+            {
+                logout();
+                return;
+            }
+            Get_Product_Registration(true);
+            RefreshData = true;
+            Send_CMD_Login();
+            Send_EmailData();
+            DataCenter._st_Registration = DB.Select_All_My_Device_New();
+            if (DataCenter._st_Registration != null)
+            {
+                DataCenter._st_Registration.RemoveAll(x => x.csVisible == "1");
+                Check_Product_picture();
+                DataCenter._notRegister = DataCenter._st_Registration.FindAll(s => s.bIsRegistered == false);
+                if (DataCenter._notRegister.Count > 0)
+                    IsLoginGoogle = "PELRAVEL";
+            }
+            Popup_flag = false;
+            _RegisterLogin.Pop_Login.Visibility = Visibility.Collapsed;
+            _Container.ReplaceUC(new UC_MyDevice());
+        }
+
         public static void Get_Old_DB_Data()
         {
             if (File.Exists(dbPath))

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Navigation;
-using Class_Login;
 using CS_CommonAPI;
 using ixleRex;
 
@@ -31,7 +30,7 @@ namespace UC_Dynamic
             
             DataCenter._W_RegisterPopContent = new W_RegisterPopContent(new UserControl(),ref DataCenter._W_RegisterPopContent);
             C_Log.Print("Enter Container");
-            Class_Login.Class_Login._PopWindow_Stack.Clear();
+            Class_Login._PopWindow_Stack.Clear();
             MultiLang = new ResourceDictionary();
             string lang = DataCenter.PlatformInfo.OS_LCID.ToString();
            
@@ -74,17 +73,17 @@ namespace UC_Dynamic
 
             Application.Current.Resources.MergedDictionaries.Add(rStyleDictionary);
 
-            Class_Login.Class_Login.DKey = "YOUR_DES_KEY";
-            Class_Login.Class_Login.Div = "YOUR_DES_IV";
+            Class_Login.DKey = "YOUR_DES_KEY";
+            Class_Login.Div = "YOUR_DES_IV";
 
             InitializeComponent();
             
-            Class_Login.Class_Login._RegisterLogin = new UC_RegisterLogin();
-            Class_Login.Class_Login.Check_WebInfo();
-            Class_Login.Class_Login.User_Buy();
+            Class_Login._RegisterLogin = new UC_RegisterLogin();
+            Class_Login.Check_WebInfo();
+            Class_Login.User_Buy();
 
             C_Log.Print("Open DC Send Email");
-            Class_Login.Class_Login.Send_EmailData();
+            Class_Login.Send_EmailData();
 
             
             Thread catlang = new Thread(Get_country);
@@ -104,9 +103,9 @@ namespace UC_Dynamic
                 Buffer = CS_CommonAPI.C_Client.SendData(DataCenter.ComponentID, new byte[] { 0, 8 });
                 if (Buffer.Length > 1)
                 {
-                    Class_Login.Class_Login.CountryReturn = System.Text.Encoding.Default.GetString(Buffer);
+                    Class_Login.CountryReturn = System.Text.Encoding.Default.GetString(Buffer);
                 }
-                C_Log.Print("CountryReturn:" + Class_Login.Class_Login.CountryReturn);
+                C_Log.Print("CountryReturn:" + Class_Login.CountryReturn);
             }catch
             {
 
@@ -118,36 +117,36 @@ namespace UC_Dynamic
         {
             Create_DB = DB.Create_DB_My_Device();
             
-            if (!File.Exists(Class_Login.Class_Login.accountPath))
+            if (!File.Exists(Class_Login.accountPath))
             {
-                if (Class_Login.Class_Login.Popup_flag && !Class_Login.Class_Login.Check_Never_Show_Status())
+                if (Class_Login.Popup_flag && !Class_Login.Check_Never_Show_Status())
                 {
-                    Class_Login.Class_Login._Container.ReplaceUC(Class_Login.Class_Login._RegisterLogin);
+                    Class_Login._Container.ReplaceUC(Class_Login._RegisterLogin);
 
                     Run LinkTitle = new Run((string)TryFindResource("T_String_Forgot"));
                     Hyperlink link = new Hyperlink(LinkTitle) { NavigateUri = new Uri(@"https://register.example/home/forget_password") };
                     link.Style = (Style)TryFindResource("Style_Hyperlink_Forgot_Password");
-                    link.RequestNavigate += new RequestNavigateEventHandler(Class_Login.Class_Login._RegisterLogin.Forget_Password_Hyperlink_RequestNavigate);
+                    link.RequestNavigate += new RequestNavigateEventHandler(Class_Login._RegisterLogin.Forget_Password_Hyperlink_RequestNavigate);
 
-                    Class_Login.Class_Login._RegisterLogin.POP_Link_ForgotPW.Inlines.Clear();
-                    Class_Login.Class_Login._RegisterLogin.POP_Link_ForgotPW.Inlines.Add(link);
+                    Class_Login._RegisterLogin.POP_Link_ForgotPW.Inlines.Clear();
+                    Class_Login._RegisterLogin.POP_Link_ForgotPW.Inlines.Add(link);
 
-                    Class_Login.Class_Login._RegisterLogin.Pop_Login.Visibility = Visibility.Visible;
-                    Class_Login.Class_Login._RegisterLogin.POP_Link_ForgotPW.Visibility = Visibility;
+                    Class_Login._RegisterLogin.Pop_Login.Visibility = Visibility.Visible;
+                    Class_Login._RegisterLogin.POP_Link_ForgotPW.Visibility = Visibility;
 
                 }
                 else
                 {
-                    Class_Login.Class_Login.Popup_flag = false;
-                    Class_Login.Class_Login._Container.ReplaceUC(Class_Login.Class_Login._RegisterLogin);
+                    Class_Login.Popup_flag = false;
+                    Class_Login._Container.ReplaceUC(Class_Login._RegisterLogin);
                 }
 
-                if (File.Exists(Class_Login.Class_Login.loginPath))
+                if (File.Exists(Class_Login.loginPath))
                 {
-                    Class_Login.Class_Login.Login_Status = false;
-                    Class_Login.Class_Login.Delete_Login_Status_File();
+                    Class_Login.Login_Status = false;
+                    Class_Login.Delete_Login_Status_File();
 
-                    Class_Login.Class_Login.Send_CMD_Logout();
+                    Class_Login.Send_CMD_Logout();
                 }
 
             }
@@ -156,10 +155,10 @@ namespace UC_Dynamic
                 if (DB.Check_Table_my_device())
                 {
                     string Email = "";
-                    if (!string.IsNullOrEmpty(Class_Login.Class_Login._st_Account.csEmail))
-                        Email = Class_Login.Class_Login._st_Account.csEmail;
+                    if (!string.IsNullOrEmpty(Class_Login._st_Account.csEmail))
+                        Email = Class_Login._st_Account.csEmail;
                     else
-                        Email = Class_Login.Class_Login.Read_Login_Email(false);
+                        Email = Class_Login.Read_Login_Email(false);
 
                     if (Email != "none")
                     {
@@ -170,86 +169,86 @@ namespace UC_Dynamic
 
 
                
-                if (!Class_Login.Class_Login.Check_Login_Status())
+                if (!Class_Login.Check_Login_Status())
                 {
-                    if (Class_Login.Class_Login.Popup_flag && !Class_Login.Class_Login.Check_Never_Show_Status())
+                    if (Class_Login.Popup_flag && !Class_Login.Check_Never_Show_Status())
                     {
                         Run LinkTitle = new Run((string)TryFindResource("T_String_Forgot"));
                         Hyperlink link = new Hyperlink(LinkTitle) { NavigateUri = new Uri(@"https://register.example/home/forget_password") };
                         link.Style = (Style)TryFindResource("Style_Hyperlink_Forgot_Password");
-                        link.RequestNavigate += new RequestNavigateEventHandler(Class_Login.Class_Login._RegisterLogin.Forget_Password_Hyperlink_RequestNavigate);
+                        link.RequestNavigate += new RequestNavigateEventHandler(Class_Login._RegisterLogin.Forget_Password_Hyperlink_RequestNavigate);
 
-                        Class_Login.Class_Login._RegisterLogin.POP_Link_ForgotPW.Inlines.Clear();
-                        Class_Login.Class_Login._RegisterLogin.POP_Link_ForgotPW.Inlines.Add(link);
+                        Class_Login._RegisterLogin.POP_Link_ForgotPW.Inlines.Clear();
+                        Class_Login._RegisterLogin.POP_Link_ForgotPW.Inlines.Add(link);
 
-                        Class_Login.Class_Login._RegisterLogin.POP_login_password_textbox.Text = (string)FindResource("T_String_Pwd");
+                        Class_Login._RegisterLogin.POP_login_password_textbox.Text = (string)FindResource("T_String_Pwd");
 
-                        Class_Login.Class_Login._Container.ReplaceUC(Class_Login.Class_Login._RegisterLogin);
-                        Class_Login.Class_Login._RegisterLogin.Pop_Login.Visibility = Visibility.Visible;
+                        Class_Login._Container.ReplaceUC(Class_Login._RegisterLogin);
+                        Class_Login._RegisterLogin.Pop_Login.Visibility = Visibility.Visible;
                     }
                     else
                     {
-                        Class_Login.Class_Login.Popup_flag = false;
+                        Class_Login.Popup_flag = false;
                         
-                        Class_Login.Class_Login._RegisterLogin.Pop_Login.Visibility = Visibility.Collapsed;
-                        Class_Login.Class_Login._Container.ReplaceUC(Class_Login.Class_Login._RegisterLogin);
+                        Class_Login._RegisterLogin.Pop_Login.Visibility = Visibility.Collapsed;
+                        Class_Login._Container.ReplaceUC(Class_Login._RegisterLogin);
                     }
                 }
                 else
                 {
                     C_Log.Print("Status Login");
-                    if (!Class_Login.Class_Login.RefreshData)
+                    if (!Class_Login.RefreshData)
                     {
                         _internet = new Thread(Thread_CheckInternet);
                         _internet.Start();
                     }
 
-                    Class_Login.Class_Login.bLogin = false;
-                    Class_Login.Class_Login.Popup_flag = false;
-                    Class_Login.Class_Login._RegisterLogin.Pop_Login.Visibility = Visibility.Collapsed;
+                    Class_Login.bLogin = false;
+                    Class_Login.Popup_flag = false;
+                    Class_Login._RegisterLogin.Pop_Login.Visibility = Visibility.Collapsed;
 
-                    if (string.IsNullOrEmpty(UserData.Id) && string.IsNullOrEmpty(Class_Login.Class_Login._st_Account.csPassword) && string.IsNullOrEmpty(Class_Login.Class_Login._st_Account.csMD5Password))
+                    if (string.IsNullOrEmpty(UserData.Id) && string.IsNullOrEmpty(Class_Login._st_Account.csPassword) && string.IsNullOrEmpty(Class_Login._st_Account.csMD5Password))
                     {
-                        if (!Class_Login.Class_Login.Read_Login_Data(false))
-                            Class_Login.Class_Login.bLoginflog = false;
+                        if (!Class_Login.Read_Login_Data(false))
+                            Class_Login.bLoginflog = false;
                     }
 
-                    if (Class_Login.Class_Login.bLoginflog)
+                    if (Class_Login.bLoginflog)
                     {
-                        if (Class_Login.Class_Login._st_Account.csEmail == null)
-                            Class_Login.Class_Login.bLogin = true;
+                        if (Class_Login._st_Account.csEmail == null)
+                            Class_Login.bLogin = true;
                         string Email = "";
-                        if (!string.IsNullOrEmpty(Class_Login.Class_Login._st_Account.csEmail))
-                            Email = Class_Login.Class_Login._st_Account.csEmail;
+                        if (!string.IsNullOrEmpty(Class_Login._st_Account.csEmail))
+                            Email = Class_Login._st_Account.csEmail;
                         else
-                            Email = Class_Login.Class_Login.Read_Login_Email(true);
+                            Email = Class_Login.Read_Login_Email(true);
 
-                        if (Email != "none" && !Class_Login.Class_Login.bLogin)
+                        if (Email != "none" && !Class_Login.bLogin)
                         {
 
-                            Class_Login.Class_Login._st_Account.csEmail = Class_Login.Class_Login._st_Account.csEmail.Trim();
-                            string temp = Class_Login.Class_Login.DESEncrypt(Class_Login.Class_Login._st_Account.csEmail, Class_Login.Class_Login.DKey, Class_Login.Class_Login.Div);
+                            Class_Login._st_Account.csEmail = Class_Login._st_Account.csEmail.Trim();
+                            string temp = Class_Login.DESEncrypt(Class_Login._st_Account.csEmail, Class_Login.DKey, Class_Login.Div);
                             C_Log.Print("contain"+ temp);
                             if (!DataCenter.Login_SendData)
                             {
-                                Class_Login.Class_Login.Send_EmailData();
+                                Class_Login.Send_EmailData();
 
                             }
                             C_Log.Print("login");
-                            Class_Login.Class_Login.Check_WebInfo();
-                            Class_Login.Class_Login.Get_Language();
+                            Class_Login.Check_WebInfo();
+                            Class_Login.Get_Language();
 
-                            if (!Class_Login.Class_Login.Login_Status)
+                            if (!Class_Login.Login_Status)
                             {
-                                Class_Login.Class_Login.Send_CMD_Login();
-                                Class_Login.Class_Login.Login_Status = true;
+                                Class_Login.Send_CMD_Login();
+                                Class_Login.Login_Status = true;
                             }
 
                             Mouse.OverrideCursor = Cursors.Wait;
-                            Class_Login.Class_Login.Clear_Registration();
-                            string LastDate = Class_Login.Class_Login.Read_Last_Login_Date();
+                            Class_Login.Clear_Registration();
+                            string LastDate = Class_Login.Read_Last_Login_Date();
                             string Today = DateTime.Today.ToShortDateString();
-                            Class_Login.Class_Login.Create_Login_Status_File();
+                            Class_Login.Create_Login_Status_File();
                             
                             if(!Create_DB)
                                 Create_DB = DB.Create_DB_My_Device();
@@ -257,22 +256,22 @@ namespace UC_Dynamic
                             if (!LastDate.Equals(Today))
                             {
                                 C_Log.Print("change time");
-                                if (Class_Login.Class_Login.bWeb)
-                                    Class_Login.Class_Login.RefreshData = true;
+                                if (Class_Login.bWeb)
+                                    Class_Login.RefreshData = true;
                                 else
-                                    Class_Login.Class_Login.RefreshData = false;
+                                    Class_Login.RefreshData = false;
 
-                                Class_Login.Class_Login.Get_Product_Registration(false);
+                                Class_Login.Get_Product_Registration(false);
 
                             }
                             else
                             {
                                 C_Log.Print("same time");
 
-                                if (!Class_Login.Class_Login.RefreshData)
+                                if (!Class_Login.RefreshData)
                                 {
                                     C_Log.Print("Refresh Data");
-                                    Class_Login.Class_Login.Detect_NewProduct(Class_Login.Class_Login.bWeb);
+                                    Class_Login.Detect_NewProduct(Class_Login.bWeb);
                                 }
                             }
 
@@ -290,16 +289,16 @@ namespace UC_Dynamic
                                 C_Log.Print("_st Null");
                                 DB.Create_DB_My_Device();
 
-                                Class_Login.Class_Login.Get_Product_Registration(false);
+                                Class_Login.Get_Product_Registration(false);
 
                                 DataCenter._st_Registration = DB.Select_All_My_Device_New();
 
                                 if (DataCenter._st_Registration == null)
                                 {
-                                    Class_Login.Class_Login.bLogin = false;
-                                    Class_Login.Class_Login.bLoginflog = true;
-                                    Class_Login.Class_Login.Send_CMD_Logout();
-                                    Class_Login.Class_Login.logout();
+                                    Class_Login.bLogin = false;
+                                    Class_Login.bLoginflog = true;
+                                    Class_Login.Send_CMD_Logout();
+                                    Class_Login.logout();
                                     return;
                                 }
                                
@@ -319,28 +318,28 @@ namespace UC_Dynamic
                                     DataCenter._st_Registration.Remove(i);
                                 }
                             }
-                            Class_Login.Class_Login._Container.ReplaceUC(new UC_MyDevice());
-                            Class_Login.Class_Login.bLogin = false;
-                            Class_Login.Class_Login.bLoginflog = true;
+                            Class_Login._Container.ReplaceUC(new UC_MyDevice());
+                            Class_Login.bLogin = false;
+                            Class_Login.bLoginflog = true;
                             
                         }
                         else
                         {
-                            Class_Login.Class_Login.bLogin = false;
-                            Class_Login.Class_Login.bLoginflog = true;
-                            Class_Login.Class_Login.Send_CMD_Logout();
-                            Class_Login.Class_Login.logout();
+                            Class_Login.bLogin = false;
+                            Class_Login.bLoginflog = true;
+                            Class_Login.Send_CMD_Logout();
+                            Class_Login.logout();
 
                         }
                     }
                     else
                     {
-                        Class_Login.Class_Login.Popup_flag = false;
-                        Class_Login.Class_Login.bLogin = false;
-                        Class_Login.Class_Login.bLoginflog = true;
+                        Class_Login.Popup_flag = false;
+                        Class_Login.bLogin = false;
+                        Class_Login.bLoginflog = true;
                         
-                        Class_Login.Class_Login.Send_CMD_Logout();
-                        Class_Login.Class_Login.logout();
+                        Class_Login.Send_CMD_Logout();
+                        Class_Login.logout();
                         
                     }
                 }
@@ -356,13 +355,13 @@ namespace UC_Dynamic
 
         private void Thread_CheckInternet()
         {
-            if (Class_Login.Class_Login.Check_Internet_Conn())
+            if (Class_Login.Check_Internet_Conn())
             {
-                Class_Login.Class_Login.bWeb = true;
+                Class_Login.bWeb = true;
             }
             else
             {
-                Class_Login.Class_Login.bWeb = false;
+                Class_Login.bWeb = false;
             }
         }
        

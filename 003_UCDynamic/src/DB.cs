@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
-using DataCenter;
+using static UC_Dynamic.DataCenter;
 using System.Data.SQLite;
 
 namespace UC_Dynamic

@@ -76,7 +76,15 @@ namespace UC_Dynamic
             VORTEX      = 6,
             AIO         = 7,
             GEAR        = 8,
-            OTHER       = 9
+            OTHER       = 9,
+            NONE        = 10
+        }
+
+        public enum Platform_Type
+        {
+            NB  = 1,
+            SPB = 2,
+            MB  = 3
         }
 
         internal static int ComponentID;

@@ -89,7 +89,7 @@ namespace UC_Dynamic
             else if (Class_Login.IsLoginGoogle == "Google" && Class_Login.IsDCv2Show == 1)
             {
                 C_Log.Print("Show Google(1)");
-                Class_Login._CreateAccount = new UC_CreateAccount("google", UserData.Id);
+                Class_Login._CreateAccount = new UC_CreateAccount(UserData.LoginPlatform, UserData.Id);
                 DataCenter._W_RegisterPopContent.setUC(Class_Login._CreateAccount);
                 DataCenter._W_RegisterPopContent.Show();
                 Class_Login.IsLoginGoogle = "No";
@@ -196,7 +196,7 @@ namespace UC_Dynamic
                 else if(Class_Login.IsLoginGoogle == "Google" && Class_Login.IsMyDevicePage == true)
                 {
                     C_Log.Print("Show Google(2)");
-                    Class_Login._CreateAccount = new UC_CreateAccount("google", UserData.Id);
+                    Class_Login._CreateAccount = new UC_CreateAccount(UserData.LoginPlatform, UserData.Id);
                         
                         
                     DataCenter._W_RegisterPopContent.setUC(Class_Login._CreateAccount);

@@ -60,7 +60,7 @@ namespace UC_Dynamic
         /// <summary>
         /// IgnoreCase Contains
         /// </summary>
-        public static bool IgnoreCaseContains(this string str, string[] strToSearch)
+        public static bool IgnoreCaseContains(this string str, params string[] strToSearch)
         {
             if (str == null)
             {

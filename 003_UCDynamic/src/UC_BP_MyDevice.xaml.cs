@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using UC_Dynamic;
-using DataCenter;
+using static UC_Dynamic.DataCenter;
 
 namespace UC_Dynamic
 {
@@ -33,8 +33,8 @@ namespace UC_Dynamic
 
             int total_num = 0;
             // A null registration list counts as zero products, leaving just the add tile.
-            if (DataCenter.DataCenter._st_Registration != null)
-                total_num = DataCenter.DataCenter._st_Registration.Count;
+            if (DataCenter._st_Registration != null)
+                total_num = DataCenter._st_Registration.Count;
             // One row per three tiles, counting the add tile: 0 products gives 1 row, 3 products
             // gives 2 rows with the add tile alone on the second.
             int num_line = (total_num / 3) + 1;
@@ -65,7 +65,7 @@ namespace UC_Dynamic
                         }
                         else
                         {
-                            UserControl uc_Product = new UC_BP_Device_Component(DataCenter.DataCenter._st_Registration[m]);
+                            UserControl uc_Product = new UC_BP_Device_Component(DataCenter._st_Registration[m]);
                             uc_Product.Height = 766;
                             uc_Product.Width = 824;
                             grid.Children.Add(uc_Product);

@@ -12,13 +12,8 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Media.Animation;
 
-using MControl.DragonCenter;
-using MControl.Util;
-using MControl.Cooler;
 using ixleRex;
 using System.Globalization;
-using MControl.CPUFan;
-using MControl.System;
 
 namespace UC_Dynamic
 {
@@ -94,7 +89,7 @@ namespace UC_Dynamic
             }
             /*---End Country---*/
 
-            DataCenter._W_RegisterPopContent.setWindowBackground((BitmapImage)App.Current.Resources["DC_PNG_POP_BG"]);
+            DataCenter._W_RegisterPopContent.setWindowBackground((BitmapImage)Application.Current.Resources["DC_PNG_POP_BG"]);
             Mouse.OverrideCursor = System.Windows.Input.Cursors.Arrow;
 #if DEBUG
             Console.WriteLine(DateTime.Now.ToString(new CultureInfo("en-US")) + " : " + "UC_CreateAccount Finished");
@@ -374,7 +369,7 @@ namespace UC_Dynamic
             if (email_textbox.Text == (string)FindResource("T_Enter_email"))
             {
                 email_textbox.Text = "";
-                email_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_Caret"];
+                email_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_Caret"];
             }
         }
 
@@ -384,7 +379,7 @@ namespace UC_Dynamic
             if (email_textbox.Text == "")
             {
                 email_textbox.Text = (string)FindResource("T_Enter_email");
-                email_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_TextBox_Foreground"];
+                email_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_TextBox_Foreground"];
             }
         }
 
@@ -395,7 +390,7 @@ namespace UC_Dynamic
             if (password_textbox.Text == (string)FindResource("T_Enter_password"))
             {
                 password_textbox.Text = "";
-                password_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_Caret"];
+                password_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_Caret"];
             }
         }
 
@@ -405,7 +400,7 @@ namespace UC_Dynamic
             if (password_textbox.Text == "")
             {
                 password_textbox.Text = (string)FindResource("T_Enter_password");
-                password_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_TextBox_Foreground"];
+                password_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_TextBox_Foreground"];
             }
         }
 
@@ -416,7 +411,7 @@ namespace UC_Dynamic
             if (repeat_textbox.Text == (string)FindResource("T_Confirm_password"))
             {
                 repeat_textbox.Text = "";
-                repeat_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_Caret"];
+                repeat_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_Caret"];
             }
         }
 
@@ -426,7 +421,7 @@ namespace UC_Dynamic
             if (repeat_textbox.Text == "")
             {
                 repeat_textbox.Text = (string)FindResource("T_Confirm_password");
-                repeat_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_TextBox_Foreground"];
+                repeat_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_TextBox_Foreground"];
             }
         }
 
@@ -437,7 +432,7 @@ namespace UC_Dynamic
             if (username_textbox.Text == (string)FindResource("T_Enter_name"))
             {
                 username_textbox.Text = "";
-                username_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_Caret"];
+                username_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_Caret"];
             }
         }
 
@@ -447,7 +442,7 @@ namespace UC_Dynamic
             if (username_textbox.Text == "")
             {
                 username_textbox.Text = (string)FindResource("T_Enter_name");
-                username_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_TextBox_Foreground"];
+                username_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_TextBox_Foreground"];
             }
         }
 
@@ -458,7 +453,7 @@ namespace UC_Dynamic
             if (phone_textbox.Text == (string)FindResource("T_Enter_telephone"))
             {
                 phone_textbox.Text = "";
-                phone_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_Caret"];
+                phone_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_Caret"];
             }
         }
 
@@ -468,7 +463,7 @@ namespace UC_Dynamic
             if (phone_textbox.Text == "")
             {
                 phone_textbox.Text = (string)FindResource("T_Enter_telephone");
-                phone_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_TextBox_Foreground"];
+                phone_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_TextBox_Foreground"];
             }
         }
 
@@ -489,7 +484,7 @@ namespace UC_Dynamic
         {
             if ((ChangeHidden == false) && (password_textbox.Text != (string)FindResource("T_Enter_password")))
             {
-                password_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_Caret"];
+                password_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_Caret"];
 
                 ChangeHidden = true;
                 TextChangeBuffer = e.Changes.FirstOrDefault();
@@ -534,7 +529,7 @@ namespace UC_Dynamic
         {
             if ((ChangeHidden_Repeat == false) && (repeat_textbox.Text != (string)FindResource("T_Confirm_password")))
             {
-                repeat_textbox.Foreground = (SolidColorBrush)App.Current.Resources["Style_Color_Caret"];
+                repeat_textbox.Foreground = (SolidColorBrush)Application.Current.Resources["Style_Color_Caret"];
                 ChangeHidden_Repeat = true;
                 TextChangeBuffer_Repeat = e.Changes.FirstOrDefault();
                 StrPasswordRepeat_TextBox = repeat_textbox.Text.Substring(TextChangeBuffer_Repeat.Offset, TextChangeBuffer_Repeat.AddedLength);

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using ixleRex;
-using MonitorControlLibrary;
 
 namespace UC_Dynamic
 {

@@ -1,4 +1,3 @@
-using Avaluate.Controls;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

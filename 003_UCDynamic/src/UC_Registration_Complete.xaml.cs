@@ -1,5 +1,3 @@
-using CS_CommonAPI.Component.PopList;
-using CS_CommonAPI.ModuleControl;
 using MonitorControlLibrary_MyDevice;
 using ixleRex;
 using System;

@@ -2,13 +2,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 
-using CS_CommonAPI.Component.PopList;
 using ixleRex;
-using UC_Dynamic.Property;
 using MonitorControlLibrary_MyDevice;
-using CS_CommonAPI.ModuleControl;
 using System.Windows.Threading;
-using MyDeviceFunction;
 
 namespace UC_Dynamic
 {

@@ -10,8 +10,6 @@ using System.Windows.Threading;
 using System.Runtime;
 using System.Runtime.Serialization.Json;
 
-using pelravelCommand;
-using pelravelConnectionData;
 using ixleRex;
 using System.Data.SQLite;
 

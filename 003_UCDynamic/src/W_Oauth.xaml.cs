@@ -14,8 +14,6 @@ using System.Runtime;
 using System.Runtime.Serialization.Json;
 using System.ComponentModel;
 
-using pelravelCommand;
-using pelravelConnectionData;
 using ixleRex;
 using System.Data.SQLite;
 
