@@ -1,0 +1,49 @@
+using UC_Dynamic;
+using Xunit;
+
+namespace MyDevice.Tests
+{
+    /// <summary>Names passed in; the registry values the code falls back to are absent here.</summary>
+    public class C_NB_FeaturesTests
+    {
+        [Fact]
+        public void IntelGenerationFromTheModelNumber()
+        {
+            Assert.Equal(10, C_NB_Features.GetIntelProcessorGeneration("Intel(R) Core(TM) i7-10750H CPU @ 2.60GHz", "", "GF63 Thin 10SC"));
+            Assert.Equal(11, C_NB_Features.GetIntelProcessorGeneration("11th Gen Intel(R) Core(TM) i7-11800H @ 2.30GHz", "", "GF63 Thin 10SC"));
+            Assert.Equal(8, C_NB_Features.GetIntelProcessorGeneration("Intel(R) Core(TM) i7-8750H CPU @ 2.20GHz", "", "GF63 Thin 10SC"));
+        }
+
+        [Fact]
+        public void XeonFourDigitModelAddsItsSecondDigitAndFive()
+        {
+            Assert.Equal(9, C_NB_Features.GetIntelProcessorGeneration("Intel(R) Xeon(R) E-2276M CPU @ 2.80GHz", "", "GF63 Thin 10SC"));
+        }
+
+        [Fact]
+        public void NameWithoutIntelOrAmdIsUnknown()
+        {
+            Assert.Equal(-1, C_NB_Features.GetIntelProcessorGeneration("Some CPU 1234", "", "GF63 Thin 10SC"));
+        }
+
+        [Fact]
+        public void GenerationFromTheMarketingName()
+        {
+            // P/M/C names of three tokens or more: the third token less its first character.
+            Assert.Equal(10, C_NB_Features.GetCpuGenByMarketingName("Modern 14 B10MW"));
+            Assert.Equal(11, C_NB_Features.GetCpuGenByMarketingName("Modern 15 A4M", false));
+            // Other names: the number that starts their last token.
+            Assert.Equal(10, C_NB_Features.GetCpuGenByMarketingName("GF63 Thin 10SC"));
+            Assert.Equal(9, C_NB_Features.GetCpuGenByMarketingName("GS65 9SE"));
+            Assert.Equal(-1, C_NB_Features.GetCpuGenByMarketingName("GS65 Stealth Thin 8RE"));
+        }
+
+        [Fact]
+        public void LeadingDigitsOnly()
+        {
+            Assert.Equal(10, C_NB_Features.RegexMatched_Int("10SC"));
+            Assert.Equal(-1, C_NB_Features.RegexMatched_Int("SC10"));
+            Assert.Equal(-1, C_NB_Features.RegexMatched_Int("99999999999"));
+        }
+    }
+}
