@@ -136,7 +136,7 @@ namespace UC_Dynamic
                                                     // from the marketing name.
                                                     if (tName.IgnoreCaseContains("Xeon") && biosDate.Year > 2018)
                                                     {
-                                                        tItelGen = GetCpuGenByMarketingName(string.IsNullOrEmpty(MarketingName) ? MarketingName : "");
+                                                        tItelGen = GetCpuGenByMarketingName(string.IsNullOrEmpty(MarketingName) ? "" : MarketingName);
                                                     }
                                                 }
                                                 catch (Exception ex)
@@ -176,7 +176,7 @@ namespace UC_Dynamic
                                             // when that name cannot be parsed.
                                             if (biosDate.Year > 2018 && tItelGen < 8 && !tName.IgnoreCaseContains("Xeon"))
                                             {
-                                                tItelGen = GetCpuGenByMarketingName(string.IsNullOrEmpty(MarketingName) ? MarketingName : "");
+                                                tItelGen = GetCpuGenByMarketingName(string.IsNullOrEmpty(MarketingName) ? "" : MarketingName);
                                             }
                                         }
 

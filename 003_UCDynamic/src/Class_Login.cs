@@ -1133,7 +1133,7 @@ namespace UC_Dynamic
 			}
             else
             {               
-            DataCenter.Register_ForAI = string.Format("{0},\"SN\":\"{1}\",\"sid\":\"{1}\"", DataCenter.Register_ForAI,ss.csSerialNumber,ss.csExternalCode);
+            DataCenter.Register_ForAI = string.Format("{0},\"SN\":\"{1}\",\"sid\":\"{2}\"", DataCenter.Register_ForAI,ss.csSerialNumber,ss.csExternalCode);
             }
             string sType = GoGetProductType(ss.csSerialNumber);	
 			ixleRex.C_Log.Print("GetProductType :" + sType);

@@ -286,7 +286,7 @@ namespace UC_Dynamic
                     String[] strGPSN = DataCenter.sVGA_SerialNumber.Split(',');
                     foreach (String gpSN in strGPSN)
                     {
-                        if (!RecordSN.Contains(DataCenter.sVGA_SerialNumber))
+                        if (!RecordSN.Contains(gpSN))
                         {
                             if (webObject == null)
                             {

@@ -384,13 +384,13 @@ namespace UC_Dynamic
             }
         }
         /// <summary>
-        /// Runs the given text as it is against dbPath_New. The connection string has no password,
-        /// and any exception is ignored. The connection is closed only when the command succeeds.
+        /// Runs the given text as it is against dbPath_New, with the stored key, and any exception
+        /// is ignored. The connection is closed only when the command succeeds.
         /// </summary>
         public static void Exe_DB_Cmd(string cmd)
         {
             SQLiteConnection m_dbConnection;
-            m_dbConnection = new SQLiteConnection("Data Source=" + Class_Login.dbPath_New + ";Version=3;");
+            m_dbConnection = new SQLiteConnection("Data Source=" + Class_Login.dbPath_New + ";Version=3;Password=" + password + ";");
 
             
 

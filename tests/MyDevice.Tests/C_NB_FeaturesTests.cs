@@ -1,3 +1,4 @@
+using Microsoft.Win32;
 using UC_Dynamic;
 using Xunit;
 
@@ -24,6 +25,25 @@ namespace MyDevice.Tests
         public void NameWithoutIntelOrAmdIsUnknown()
         {
             Assert.Equal(-1, C_NB_Features.GetIntelProcessorGeneration("Some CPU 1234", "", "GF63 Thin 10SC"));
+        }
+
+        [Fact]
+        public void OnNewerBiosTheMarketingNamePassedInDecides()
+        {
+            // Mono keeps the registry in files, so the BIOS date can be set here.
+            const string bios = @"HKEY_LOCAL_MACHINE\HARDWARE\DESCRIPTION\System\BIOS";
+            Registry.SetValue(bios, "BIOSReleaseDate", "06/15/2020");
+            try
+            {
+                // Older than 8th generation, or a Xeon: the marketing name's number is taken.
+                Assert.Equal(10, C_NB_Features.GetIntelProcessorGeneration("Intel(R) Core(TM) i7-7700HQ CPU @ 2.80GHz", "", "GF63 Thin 10SC"));
+                Assert.Equal(11, C_NB_Features.GetIntelProcessorGeneration("Intel(R) Xeon(R) W-10885M CPU @ 2.40GHz", "", "WS66 11UMT"));
+            }
+            finally
+            {
+                using (var key = Registry.LocalMachine.OpenSubKey(@"HARDWARE\DESCRIPTION\System\BIOS", true))
+                    key.DeleteValue("BIOSReleaseDate");
+            }
         }
 
         [Fact]
