@@ -792,6 +792,7 @@ namespace UC_Dynamic
                     cItem_AddNew.ProfileName.TextChanged += ProfileName_TextChanged;
 
                     listProfiles.Add(cItem_AddNew);
+                    StackPanel_ProfileList.Children.Add(cItem_AddNew);
                     break;
                 case 1:
                     if (index > -1)
@@ -799,6 +800,7 @@ namespace UC_Dynamic
                         // The index must be within listProfiles, or RemoveAt throws. The default
                         // of -1 skips the removal.
                         listProfiles.RemoveAt(index);
+                        StackPanel_ProfileList.Children.RemoveAt(index);
                         for (int i = 0; i < listProfiles.Count; i++)
                         {
                             listProfiles[i].SetIndex(i);
