@@ -28,12 +28,13 @@ namespace UC_Dynamic
         }
 
         /// <summary>
-        /// Default is returned when the section or key is missing. Values are cut to 254 characters.
+        /// Default is returned when the section or key is missing. Values are read up to 32766
+        /// characters: a keyboard's CUSTCOLOR list holds four numbers for each of up to 109 keys.
         /// </summary>
         public string IniReadValue(string Section, string Key, string Default)
         {
-            StringBuilder temp = new StringBuilder(255);
-            GetPrivateProfileString(Section, Key, Default, temp, 255, this.path);
+            StringBuilder temp = new StringBuilder(32767);
+            GetPrivateProfileString(Section, Key, Default, temp, 32767, this.path);
             return temp.ToString();
         }
     }
