@@ -52,6 +52,7 @@ namespace UC_Dynamic
                     // waits for a fresh "FINISH". Then there is a fixed 2 s pause before
                     // StartAllSyncThread.
                     MainData.SetRegKey("LED", "ResumeFromSuspend", String.Empty, Microsoft.Win32.RegistryValueKind.String);
+                    bSuspend = false;
                     Thread.CurrentThread.Join(2000);
                     StartAllSyncThread();
                     break;
@@ -60,6 +61,7 @@ namespace UC_Dynamic
                     // The marker is cleared on suspend too, so a stale "FINISH" from an earlier
                     // cycle cannot release the resume wait early.
                     MainData.SetRegKey("LED", "ResumeFromSuspend", String.Empty, Microsoft.Win32.RegistryValueKind.String);
+                    bSuspend = true;
 
                     StopAllSyncThread();
 
