@@ -23,7 +23,7 @@ namespace Host
                 case "1001":   // game-mode module: no game data
                     return None;
                 case "Mystic_Light":
-                    if (Starts(data, 0x01, 0x01)) return Ascii("[]");   // device list
+                    if (Starts(data, 0x01, 0x01)) return Ascii("[ ]");  // no device; two bytes or fewer read as "not ready"
                     if (Starts(data, 0x01, 0x05)) return Ascii("false"); // ambient link support
                     if (Starts(data, 0x02, 0x05)) return Ascii("-1");    // device not supported
                     if (Starts(data, 0x01, 0x03) || Starts(data, 0x01, 0x04) || Starts(data, 0x02, 0x06)) return None;
