@@ -36,6 +36,12 @@ namespace UC_Dynamic
             wrap_device.Children.Add(new UC_Device_Add_Component() { Width = 824, Height = 766, Margin = new Thickness(0, 0, 22, 22) });
         }
 
+        private void UserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            //MyDevice 執行時須為 True
+            Class_Login.IsMyDevicePage = true;
+        }
+
         private void Edit_Click(object sender, RoutedEventArgs e)
         {
             ixleRex.C_Log.Print("Edit click");
