@@ -9,8 +9,9 @@ using Xunit;
 namespace UC_Dynamic.Tests
 {
     /// <summary>
-    /// Every resource key a page looks up (TryFindResource, DynamicResource) must be in its language
-    /// dictionary or in each of its skin dictionaries, since C_Layout may load any of the three.
+    /// Every resource key a page looks up (TryFindResource, DynamicResource) must be in each of its
+    /// language dictionaries or in each of its skin dictionaries, since C_Layout and C_Localization
+    /// may load any of them.
     /// </summary>
     static class ResourceKeys
     {
@@ -22,17 +23,25 @@ namespace UC_Dynamic.Tests
             string code = string.Concat(sources.Select(s => File.ReadAllText(Path.Combine(root, s))));
             var keys = Regex.Matches(code, @"(?:TryFindResource\(""|DynamicResource )(\w+)").Cast<Match>().Select(m => m.Groups[1].Value).Distinct().ToList();
             Assert.NotEmpty(keys);
-            var lang = Keys(Path.Combine(root, resources, "Resx_Lang_en-US.xaml"));
-            foreach (string skin in new[] { "DC", "CC", "CM" })
+            foreach (string langFile in Directory.GetFiles(Path.Combine(root, resources), "Resx_Lang_*.xaml"))
             {
-                var skinKeys = Keys(Path.Combine(root, resources, "Resource_Skin_" + skin + ".xaml"));
-                Assert.DoesNotContain(keys, k => !lang.Contains(k) && !skinKeys.Contains(k));
+                var lang = Keys(langFile);
+                foreach (string skin in new[] { "DC", "CC", "CM" })
+                {
+                    var skinKeys = Keys(Path.Combine(root, resources, "Resource_Skin_" + skin + ".xaml"));
+                    Assert.DoesNotContain(keys, k => !lang.Contains(k) && !skinKeys.Contains(k));
+                }
             }
         }
 
+        /// <summary>The dictionary's own keys and those of the dictionaries it merges by relative Source.</summary>
         static HashSet<string> Keys(string file)
         {
-            return new HashSet<string>(XDocument.Load(file).Root.Elements().Select(e => (string)e.Attribute(Key)));
+            var root = XDocument.Load(file).Root;
+            var keys = new HashSet<string>(root.Elements().Select(e => (string)e.Attribute(Key)));
+            foreach (var merged in root.Descendants(root.Name).Where(e => e.Attribute("Source") != null))
+                keys.UnionWith(Keys(Path.Combine(Path.GetDirectoryName(file), (string)merged.Attribute("Source"))));
+            return keys;
         }
     }
 }
