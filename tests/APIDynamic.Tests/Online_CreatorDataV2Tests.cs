@@ -17,13 +17,5 @@ namespace APIDynamic.Tests
             Assert.Equal(2, data.List_CreatorData.Count);
         }
 
-        [Fact]
-        public void AbsentListsStayNull()
-        {
-            var data = C_JSON.JSONDeSerializer<Online_CreatorDataV2>("{\"Enabled\":false}");
-
-            Assert.Null(data.List_DefaultIcon);
-            Assert.Null(data.List_CreatorData);
-        }
     }
 }

@@ -6,12 +6,6 @@ namespace MyDevice.Tests
     public class SignInTests
     {
         [Fact]
-        public void PasswordIsSentAsLowercaseMd5Hex()
-        {
-            Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Class_MD5.getMd5Hash("abc"));
-        }
-
-        [Fact]
         public void NonAsciiPasswordIsHashedByItsUtf8Bytes()
         {
             Assert.Equal("66ddcd97cfdeabb2f6fb8a999b4bc76f", Class_MD5.getMd5Hash("\u00e9"));

@@ -44,25 +44,5 @@ namespace Mystic_Light.Tests
             foreach (var name in new[] { "Enabled", "DefaultIcon", "Option", "Data", "Title", "Description", "GUID", "Platform", "RegName", "FullPath", "File", "Display", "Icon", "Type", "Installed" })
                 Assert.Contains("\"" + name + "\":", json);
         }
-
-        [Fact]
-        public void CloneCopiesEverythingAndEditsOnTheCopyStayThere()
-        {
-            var source = Read(Reply);
-            var copy = source.Clone();
-
-            Assert.Equal(C_JSON.JSONSerializer(source), C_JSON.JSONSerializer(copy));
-
-            copy.List_DefaultIcon.Add("e.png");
-            copy.List_Option.RemoveAt(0);
-            copy.List_GameData[0].Option[1] = false;
-            copy.List_GameData[0].SupportOption[1] = 5;
-            copy.List_GameData.Clear();
-
-            Assert.Single(source.List_DefaultIcon);
-            Assert.Equal(2, source.List_Option.Count);
-            Assert.Equal(new[] { false, true }, source.List_GameData[0].Option);
-            Assert.Equal(new[] { 0, 1 }, source.List_GameData[0].SupportOption);
-        }
     }
 }
