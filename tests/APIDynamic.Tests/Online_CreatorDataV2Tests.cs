@@ -16,6 +16,5 @@ namespace APIDynamic.Tests
             Assert.Equal(new[] { "a.png" }, data.List_DefaultIcon);
             Assert.Equal(2, data.List_CreatorData.Count);
         }
-
     }
 }
