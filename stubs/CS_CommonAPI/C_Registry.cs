@@ -6,22 +6,8 @@ namespace CS_CommonAPI
 {
     public static class C_Registry
     {
-        const string VendorKey = @"SOFTWARE\Wow6432Node\PELRAVEL";
-
-        /// <summary>The host's own key: the vendor's sub-key that holds "Component".</summary>
-        static readonly Lazy<string> Root = new Lazy<string>(() =>
-        {
-            try
-            {
-                using (var vendor = Registry.LocalMachine.OpenSubKey(VendorKey))
-                    if (vendor != null)
-                        foreach (var name in vendor.GetSubKeyNames())
-                            using (var product = vendor.OpenSubKey(name + @"\Component"))
-                                if (product != null) return VendorKey + @"\" + name;
-            }
-            catch { }
-            return VendorKey;
-        });
+        /// <summary>The host's own key, as the plug-ins' absolute reads spell it (004 DataCenter.InstallPath, C_Watcher).</summary>
+        const string Root = @"SOFTWARE\Wow6432Node\PELRAVEL\One Dragon Center";
 
         static object Read(string KeyPath, string Name)
         {
@@ -33,7 +19,7 @@ namespace CS_CommonAPI
             catch { return null; }
         }
 
-        static string Relative(string SubKey) => Root.Value + @"\" + SubKey.Trim('\\');
+        static string Relative(string SubKey) => Root + @"\" + SubKey.Trim('\\');
 
         /// <summary>Value under the host's key, or "" when missing.</summary>
         public static string GetKeyValue(string SubKey, string Name) => GetExternKeyValue(Relative(SubKey), Name);
