@@ -29,14 +29,13 @@ namespace Host
                     if (Starts(data, 0x01, 0x03) || Starts(data, 0x01, 0x04) || Starts(data, 0x02, 0x06)) return None;
                     return Ack;
                 case "My Device":
-                    if (Starts(data, 0x00, 0x08)) return Ascii("False"); // not registered
+                    if (Starts(data, 0x00, 0x08)) return Ascii("False"); // the host has no country list ready: the plug-in asks the web service
                     return None;                                         // no VGA serial, no country
                 case "LiveUpdate":
                     // Nothing is scanned or installed: the scan ends with the stored list as it is,
-                    // and an install reports done at the first progress request.
+                    // and an install fails at once.
                     if (text.StartsWith("Scan") || text == "GetScanResult") return Ascii("Succeed");
-                    if (text == "Install") return Ascii("Installing");
-                    if (text == "GetProgress") return Ascii("100");
+                    if (text == "Install") return Ascii("Failed");
                     return None;
                 default:
                     return None;
