@@ -1,10 +1,13 @@
 // Stand-in for the host program: loads a plug-in assembly, starts its PluginClass in the host's
-// order, shows it in a window and prints what the plug-in sends. Usage: Host.exe <plug-in.dll>
+// order, shows it in a window, prints what the plug-in sends and hands it the commands typed on
+// the console. Usage: Host.exe <plug-in.dll>
 using System;
 using System.Globalization;
 using System.Linq;
 using System.Management;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using CS_CommonAPI;
@@ -38,7 +41,25 @@ namespace Host
             plugin.MapToContent(plugin.DisplayName().FirstOrDefault(), grid);
             var window = new Window { Title = plugin.ComponentName(), Content = grid, Width = 1280, Height = 800 };
             window.Closed += (s, e) => plugin.Release();
+            new Thread(() => Commands(plugin, window)) { IsBackground = true }.Start();
             return app.Run(window);
+        }
+
+        /// <summary>Each typed line, 8 hex bytes and an optional text after them (sent as its UTF-8 bytes), goes to Transfer_Command on the window's thread.</summary>
+        static void Commands(IPlugin_UI plugin, Window window)
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                try
+                {
+                    var parts = line.Split(new[] { ' ' }, 9);
+                    var data = parts.Take(8).Select(p => Convert.ToByte(p, 16)).Concat(Encoding.UTF8.GetBytes(parts.Length > 8 ? parts[8] : "")).ToArray();
+                    var reply = window.Dispatcher.Invoke(() => plugin.Transfer_Command(data));
+                    if (reply != null) Console.WriteLine("Transfer_Command: {0}", Service.Show(reply));
+                }
+                catch (Exception e) { Console.WriteLine(e.Message); }
+            }
         }
 
         /// <summary>What the host reads of this PC; the platform is a gaming notebook.</summary>
