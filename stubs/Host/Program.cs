@@ -1,6 +1,6 @@
 // Stand-in for the host program: loads a plug-in assembly, starts its PluginClass in the host's
 // order, shows it in a window, prints what the plug-in sends and hands it the commands typed on
-// the console. Usage: Host.exe <plug-in.dll>
+// the console. Usage: Host.exe <plug-in.dll> [UI_Platform] [Platform_Type]
 using System;
 using System.Globalization;
 using System.Linq;
@@ -23,7 +23,7 @@ namespace Host
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: Host <plug-in assembly>");
+                Console.Error.WriteLine("usage: Host <plug-in assembly> [UI_Platform, 1] [Platform_Type, 1]");
                 return 2;
             }
             var assembly = Assembly.LoadFrom(args[0]);
@@ -33,7 +33,7 @@ namespace Host
 
             C_Client.Service = (id, data) => Service.Answer(id == PluginComponentID ? plugin.ComponentName() : id.ToString(), data);
             plugin.ComponentID(PluginComponentID);
-            plugin.Transfer_StructData(PlatformInfo());
+            plugin.Transfer_StructData(PlatformInfo(args.Length > 1 ? uint.Parse(args[1]) : 1, args.Length > 2 ? uint.Parse(args[2]) : 1));
             plugin.Transfer_ToUI((target, data) => Console.WriteLine("Transfer_ToUI {0}: {1}", target, Service.Show(data)));
             Console.WriteLine("MainEntry: {0}", plugin.MainEntry());
 
@@ -62,15 +62,17 @@ namespace Host
             }
         }
 
-        /// <summary>What the host reads of this PC; the platform is a gaming notebook.</summary>
-        static Struct_PlatformInfo PlatformInfo()
+        /// <summary>What the host reads of this PC; the platform kinds are given (1 gaming notebook by default).</summary>
+        static Struct_PlatformInfo PlatformInfo(uint uiPlatform, uint platformType)
         {
+            // .NET Framework reports build 9200 for Windows 8.1 and later without a manifest.
+            int build = C_Registry.GetExternKeyIntValue(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion", "CurrentBuildNumber");
             var info = new Struct_PlatformInfo
             {
-                UI_Platform = 1,
-                Platform_Type = 1,
+                UI_Platform = uiPlatform,
+                Platform_Type = platformType,
                 OS_LCID = CultureInfo.CurrentUICulture.LCID,
-                OS_BuildNumber = Environment.OSVersion.Version.Build
+                OS_BuildNumber = build > 0 ? build : Environment.OSVersion.Version.Build
             };
             try
             {
