@@ -20,7 +20,8 @@ namespace UC_Dynamic
 
         /// <summary>
         /// Opens the device first unless it is open already (its callers call no Init), then
-        /// reads the version: major in Data11, minor in Data12, so 1 and 2 give 0x0102.
+        /// reads the version: major in Data11, minor in Data12, so 1 and 2 give 0x0102; 0 when the
+        /// device does not answer.
         /// </summary>
         public void ReadFWVersion()
         {
@@ -29,6 +30,7 @@ namespace UC_Dynamic
                 isHIDOpened = Init();
                 isInit = isHIDOpened;
             }
+            Version = 0;
             if (Query((byte)HID56F.CMD.Hi, (byte)HID56F.CMD.Version, 0, 0))
             {
                 Version = (GetFeatureData[(int)HID56F.Byte.Data11] << 8) | GetFeatureData[(int)HID56F.Byte.Data12];
