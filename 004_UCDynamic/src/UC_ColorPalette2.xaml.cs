@@ -8,8 +8,9 @@ namespace UC_Dynamic
     /// <summary>
     /// A grid of preset colours for devices that take only fixed colours. Type 0: red, yellow,
     /// green, cyan, blue, pink, white, and at index 7 the rainbow block (the device's RGB mode).
-    /// Type 1: red, orange, yellow, green, cyan, blue, pink, white. Picking a colour writes it to the
-    /// main palette, whose current RGB the apply and preview code read.
+    /// Type 1: red, orange, yellow, green, cyan, blue, pink, white. Picking a colour clears the main
+    /// palette's block focus (a focused preset block, e.g. the rainbow block 4, would be returned
+    /// instead) and writes the colour to it, whose current RGB the apply and preview code read.
     /// </summary>
     public partial class UC_ColorPalette2 : UserControl
     {
@@ -104,6 +105,7 @@ namespace UC_Dynamic
             byte[] rgb = ColorTypes[ColorType][SelectIndex];
             if (rgb != null)
             {
+                palette.ColorBlockFocus = -1;
                 palette.Text_ColorR.Text = rgb[0].ToString();
                 palette.Text_ColorG.Text = rgb[1].ToString();
                 palette.Text_ColorB.Text = rgb[2].ToString();
