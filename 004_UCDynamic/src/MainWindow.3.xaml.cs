@@ -403,6 +403,13 @@ namespace UC_Dynamic
                 }
             }
 
+            // Named profiles saved in earlier runs get a row, as Button_New_Click gives a new one.
+            // LoadProfile's Class_INI has created MainData.DirPath by now.
+            foreach (string file in System.IO.Directory.GetFiles(MainData.DirPath, "*.ML3"))
+            {
+                ModifyProfileList(0, System.IO.Path.GetFileNameWithoutExtension(file), -1);
+            }
+
             string Temp;
             Temp = MainData.GetRegKey("LED", "AllSyncChan");
             if (Temp != "")
