@@ -1050,10 +1050,12 @@ namespace UC_Dynamic
 
         private void Button_SyncLeft_Click(object sender, RoutedEventArgs e)
         {
+            ScrollViewer_Sync.LineLeft();
         }
 
         private void Button_SyncRight_Click(object sender, RoutedEventArgs e)
         {
+            ScrollViewer_Sync.LineRight();
         }
         private void stack_button_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
