@@ -283,7 +283,8 @@ namespace UC_Dynamic
         private void Button_DeviceFinal_Click(object sender, RoutedEventArgs e)
         {
             IsBtnChangeCombo = true;
-            // This assumes TotalDevicePages is at least 1. With 0 the page would become -1.
+            // This assumes TotalDevicePages is at least 1. ShowDevicePageBtn shows the page
+            // buttons only with more than one page, so a page of -1 is not reached from here.
             CurrentDevicePage = TotalDevicePages - 1;
             ChangeDeviceZone();
             IsBtnChangeCombo = false;
@@ -298,9 +299,11 @@ namespace UC_Dynamic
             UserControl_DeviceBTN _NewTemp;
             int iStart = CurrentDevicePage * 10;
             int _DeviceBtnArrayIndex = 0;
+            StackPanel_DeviceList.Children.Clear();
 
             // Slots past the end of tempList are skipped. Their DeviceButtonArray entries are not
-            // overwritten, so they keep whatever was there before.
+            // overwritten, so they keep whatever was there before; only this page's buttons are
+            // shown.
             for (int i = iStart; i < CurrentDevicePage * 10 + 10; i++)
             {
 
@@ -318,6 +321,7 @@ namespace UC_Dynamic
                     _NewTemp.CheckedCallback += DeviceChecked;
                     _NewTemp.Margin = new Thickness(0, 0, 0, 0);
                     DeviceButtonArray[_DeviceBtnArrayIndex] = _NewTemp;
+                    StackPanel_DeviceList.Children.Add(_NewTemp);
                     // The selected button is found by its offset from CurrentPartStartIndex. For
                     // example, with start 3 and part 15, list index 12 is checked, which falls on
                     // page 1, slot 2.
@@ -334,6 +338,7 @@ namespace UC_Dynamic
 
         public void ShowDevicePageBtn(bool state)
         {
+            StackPanel_DevicePageBtn.Visibility = state ? Visibility.Visible : Visibility.Hidden;
         }
         #endregion
 

@@ -1029,6 +1029,7 @@ namespace UC_Dynamic
             // A new array replaces the old buttons on every call. This assumes
             // StyleButtonArraySize is at least 7, since slots 0 to 6 are written below.
             StyleButtonArray = new UserControl_StyleBTN[StyleButtonArraySize];
+            StackPanel_StyleList.Children.Clear();
             if (true == AllSync.IsChecked.Value)
             {
                 //計算每一頁的StyleId
@@ -1057,6 +1058,7 @@ namespace UC_Dynamic
 
                         //插入底下UC_StyleBTN所屬視窗
                         StyleButtonArray[i] = obj;
+                        StackPanel_StyleList.Children.Add(obj);
                     }
 
                     j += 1;
@@ -1085,6 +1087,7 @@ namespace UC_Dynamic
 
                         //插入底下UC_StyleBTN所屬視窗
                         StyleButtonArray[i] = obj;
+                        StackPanel_StyleList.Children.Add(obj);
                     }
 
                     j += 1;
@@ -1094,6 +1097,7 @@ namespace UC_Dynamic
 
         public void ShowStylePageBtn(bool state)
         {
+            StackPanel_StylePageBtn.Visibility = state ? Visibility.Visible : Visibility.Hidden;
         }
 
         /// <summary>

@@ -68,6 +68,7 @@ namespace UC_Dynamic
             catch { }
 
             DeviceButtonArray = new UserControl_DeviceBTN[DeviceButtonArraySize];
+            StackPanel_DeviceList.Children.Clear();
             tempList.Clear();
             int ii = 0;
             // This copies up to iStackCount consecutive entries from List_PartItem, starting at
@@ -129,6 +130,7 @@ namespace UC_Dynamic
                     ucBTN.CheckedCallback += DeviceChecked;
                     ucBTN.Margin = new Thickness(0, 0, 0, 0);
                     DeviceButtonArray[i] = ucBTN;
+                    StackPanel_DeviceList.Children.Add(ucBTN);
                 }
             }
 
@@ -616,6 +618,9 @@ namespace UC_Dynamic
 
             IsBtnChangeCombo = false;
             ShowStylePageBtn(TotalStylePages > 1);
+            // The shown style buttons belong to the previous part or to all-sync; this part's
+            // are built by ChangeStyleZone.
+            StackPanel_StyleList.Children.Clear();
             // A first element of 0 in Speed or Brightness means the part has no such setting, so
             // the slider is hidden. Otherwise that element is the slider maximum, and element 1 is
             // the current value.
@@ -701,6 +706,7 @@ namespace UC_Dynamic
             IsBtnChangeCombo = false;
             ShowStylePageBtn(TotalStylePages > 1);
             StyleButtonArray = new UserControl_StyleBTN[StyleButtonArraySize];
+            StackPanel_StyleList.Children.Clear();
             // The button slot runs from 0 to 6 within the page, while j is the index into the full
             // list. Slots past the end of the list stay null.
             int j = CurrentStylePage * 7;
@@ -720,6 +726,7 @@ namespace UC_Dynamic
                         ucBTN.StyleName.IsChecked = true;
                     }
                     StyleButtonArray[StyleIndex] = ucBTN;
+                    StackPanel_StyleList.Children.Add(ucBTN);
                 }
                 j++; StyleIndex++;
             }
