@@ -1,6 +1,6 @@
 // Stand-in for the host program: loads a plug-in assembly, starts its PluginClass in the host's
-// order, shows it in a window, prints what the plug-in sends and hands it the commands typed on
-// the console. Usage: Host.exe <plug-in.dll> [UI_Platform] [Platform_Type]
+// order, shows it scaled in a window, prints what the plug-in sends and hands it the commands
+// typed on the console. Usage: Host.exe <plug-in.dll> [UI_Platform] [Platform_Type]
 using System;
 using System.Globalization;
 using System.Linq;
@@ -37,9 +37,10 @@ namespace Host
             plugin.Transfer_ToUI((target, data) => Console.WriteLine("Transfer_ToUI {0}: {1}", target, Service.Show(data)));
             Console.WriteLine("MainEntry: {0}", plugin.MainEntry());
 
-            var grid = new Grid();
+            // The plug-ins are drawn in the host's 3264x1836 design frame, scaled to the window.
+            var grid = new Grid { Width = 3264, Height = 1836 };
             plugin.MapToContent(plugin.DisplayName().FirstOrDefault(), grid);
-            var window = new Window { Title = plugin.ComponentName(), Content = grid, Width = 1280, Height = 800 };
+            var window = new Window { Title = plugin.ComponentName(), Content = new Viewbox { Child = grid }, Width = 1632, Height = 918 };
             window.Closed += (s, e) => plugin.Release();
             new Thread(() => Commands(plugin, window)) { IsBackground = true }.Start();
             return app.Run(window);
