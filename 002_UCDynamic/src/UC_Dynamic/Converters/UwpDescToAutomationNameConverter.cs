@@ -21,8 +21,8 @@ namespace UC_Dynamic.Converters
                 return "";
             }
 
-            string strVal = values[0].ToString();
-            string strVar = values[1].ToString();
+            string strVal = System.Convert.ToString(values[0]);
+            string strVar = System.Convert.ToString(values[1]);
 
             return strVal + ":" + strVar;
         }
