@@ -390,7 +390,7 @@ namespace UC_Dynamic
         {
             // UWP entries show only the name (empty when null); all others show "Name :
             // DisplayVersion".
-            if (Guid.ToUpper().Equals("UWP"))
+            if (Guid != null && Guid.ToUpper().Equals("UWP"))
             {
                 return Name == null ? "" : Name;
             }
