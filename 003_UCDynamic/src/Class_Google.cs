@@ -61,16 +61,23 @@ namespace UC_Dynamic
 
             // The listener is static and shared by all instances. A running one gets the new
             // redirect prefix added instead of being replaced.
-            if (listener == null || !listener.IsListening)
+            try
             {
-                listener = new HttpListener();
-                listener.Prefixes.Add(request.RedirectUri);
-                listener.Start();
+                if (listener == null || !listener.IsListening)
+                {
+                    listener = new HttpListener();
+                    listener.Prefixes.Add(request.RedirectUri);
+                    listener.Start();
+                }
+                else
+                {
+                    listener.Prefixes.Add(request.RedirectUri);
+                    listener.Start();
+                }
             }
-            else
+            catch
             {
-                listener.Prefixes.Add(request.RedirectUri);
-                listener.Start();
+                return;
             }
 
             try
