@@ -177,12 +177,12 @@ namespace UC_Dynamic
             string Encode = "";
             if (cssource == "default")
             {
-                posdata = "action=Login&email=" + _st_Account.csEmail + "&password=" + password_md5;
+                posdata = "action=Login&email=" + Enc_Query(_st_Account.csEmail) + "&password=" + password_md5;
                 Encode = DESEncrypt(_st_Account.csEmail, DKey, Div);
             }
             else
             {
-                posdata = "action=login&email=" + csMail + "&source=" + cssource + "&source_id=" + cssource_id;
+                posdata = "action=login&email=" + Enc_Query(csMail) + "&source=" + cssource + "&source_id=" + cssource_id;
                 Encode = DESEncrypt(csMail, DKey, Div);
             }
 
@@ -215,9 +215,9 @@ namespace UC_Dynamic
 
             string posdata = null;
             if (cssource_id != "")
-                posdata = "action=login&email=" + csMail + "&source=" + cssource + "&source_id=" + cssource_id;
+                posdata = "action=login&email=" + Enc_Query(csMail) + "&source=" + cssource + "&source_id=" + cssource_id;
             else
-                posdata = "action=check_email&email=" + csMail;
+                posdata = "action=check_email&email=" + Enc_Query(csMail);
 
             string inter_URL_AllInfo = inter_URL + posdata;
             string strdownloadstring = String.Empty;
@@ -251,16 +251,16 @@ namespace UC_Dynamic
             if (UserData.LoginPlatform == null)
             {
                 if (_st_Account.csPassword != null)
-                    posdata = "action=Login&email=" + _st_Account.csEmail + "&password=" + Class_MD5.getMd5Hash(_st_Account.csPassword) + "&product_sn=" + SN;
+                    posdata = "action=Login&email=" + Enc_Query(_st_Account.csEmail) + "&password=" + Class_MD5.getMd5Hash(_st_Account.csPassword) + "&product_sn=" + SN;
                 else
-                    posdata = "action=Login&email=" + _st_Account.csEmail + "&password=" + _st_Account.csMD5Password + "&product_sn=" + SN;
+                    posdata = "action=Login&email=" + Enc_Query(_st_Account.csEmail) + "&password=" + _st_Account.csMD5Password + "&product_sn=" + SN;
             }
             else
             {
                 if (UserData.Id != null || UserData.LoginPlatform != null)
-                    posdata = "action=Login&email=" + _st_Account.csEmail + "&product_sn=" + SN + "&source=" + UserData.LoginPlatform + "&source_id=" + UserData.Id;
+                    posdata = "action=Login&email=" + Enc_Query(_st_Account.csEmail) + "&product_sn=" + SN + "&source=" + UserData.LoginPlatform + "&source_id=" + UserData.Id;
                 else
-                    posdata = "action=Login&email=" + _st_Account.csEmail + "&product_sn=" + SN + "&source=" + UserData.LoginPlatform + "&source_id=" + _st_Account.csMD5Password;
+                    posdata = "action=Login&email=" + Enc_Query(_st_Account.csEmail) + "&product_sn=" + SN + "&source=" + UserData.LoginPlatform + "&source_id=" + _st_Account.csMD5Password;
             }
 
             string inter_URL_AllInfo = inter_URL + posdata;
@@ -1005,31 +1005,31 @@ namespace UC_Dynamic
             if (bUS_Canada)
             {
                 posdata = "action=sign_up&email=" +
-                 _st_Account.csEmail
+                 Enc_Query(_st_Account.csEmail)
                                + "&password=" + Class_MD5.getMd5Hash(_st_Account.csPassword)
                                + "&confirm_password=" + Class_MD5.getMd5Hash(_st_Account.csConfirmPassword)
-                               + "&first_name=" + _st_Account.csUserName
-                               + "&country=" + _st_Account.csCountry
-                               + "&state=" + _st_Account.csState
-                               + "&city=" + _st_Account.csCity
-                               + "&zipcode=" + _st_Account.csZipcode
-                               + "&address=" + _st_Account.csAddress
-                               + "&tel=" + _st_Account.csTelephone
+                               + "&first_name=" + Enc_Query(_st_Account.csUserName)
+                               + "&country=" + Enc_Query(_st_Account.csCountry)
+                               + "&state=" + Enc_Query(_st_Account.csState)
+                               + "&city=" + Enc_Query(_st_Account.csCity)
+                               + "&zipcode=" + Enc_Query(_st_Account.csZipcode)
+                               + "&address=" + Enc_Query(_st_Account.csAddress)
+                               + "&tel=" + Enc_Query(_st_Account.csTelephone)
                                + "&edm=0"
-                               + "&language=" + _st_Account.csLanguageCodes;
+                               + "&language=" + Enc_Query(_st_Account.csLanguageCodes);
 
             }
             else
             {
                 posdata = "action=sign_up&email=" +
-                 _st_Account.csEmail
+                 Enc_Query(_st_Account.csEmail)
                                + "&password=" + Class_MD5.getMd5Hash(_st_Account.csPassword)
                                + "&confirm_password=" + Class_MD5.getMd5Hash(_st_Account.csConfirmPassword)
-                               + "&first_name=" + _st_Account.csUserName
-                               + "&country=" + _st_Account.csCountry
-                               + "&tel=" + _st_Account.csTelephone
+                               + "&first_name=" + Enc_Query(_st_Account.csUserName)
+                               + "&country=" + Enc_Query(_st_Account.csCountry)
+                               + "&tel=" + Enc_Query(_st_Account.csTelephone)
                                + "&edm=0"
-                               + "&language=" + _st_Account.csLanguageCodes;
+                               + "&language=" + Enc_Query(_st_Account.csLanguageCodes);
             }
             if (!source.Equals("default"))
             {
@@ -1072,6 +1072,11 @@ namespace UC_Dynamic
 
         }
 
+        private static string Enc_Query(string value)
+        {
+            return value == null ? "" : Uri.EscapeDataString(value);
+        }
+
         /// <summary>
         /// Product_Registration
         /// </summary>
@@ -1086,20 +1091,20 @@ namespace UC_Dynamic
             if(_st_Account.csLoginPlatform == "default")
             {
                 if(_st_Account.csPassword != null)
-                    s_pretext = "action=product_registration&email=" + _st_Account.csEmail + "&password=" + Class_MD5.getMd5Hash(_st_Account.csPassword);
+                    s_pretext = "action=product_registration&email=" + Enc_Query(_st_Account.csEmail) + "&password=" + Class_MD5.getMd5Hash(_st_Account.csPassword);
                 else
-                    s_pretext = "action=product_registration&email=" + _st_Account.csEmail + "&password=" + _st_Account.csMD5Password;
+                    s_pretext = "action=product_registration&email=" + Enc_Query(_st_Account.csEmail) + "&password=" + _st_Account.csMD5Password;
 
             }
             else
             {
-                s_pretext = "action=product_registration&email=" + _st_Account.csEmail+"&source="+UserData.LoginPlatform+"&source_id="+UserData.Id;
+                s_pretext = "action=product_registration&email=" + Enc_Query(_st_Account.csEmail)+"&source="+UserData.LoginPlatform+"&source_id="+UserData.Id;
             }
             s_pretext =
             s_pretext
             + "&purchase_date=" + ss.csPurchaseDate
             + "&where_to_buy=" + ss.csWhere_to_buy
-            + "&store_name=" + ss.csStore
+            + "&store_name=" + Enc_Query(ss.csStore)
             + "&country=" + g_country
             + "&language=" + _st_Account.csLanguageCodes;
 
@@ -1164,7 +1169,7 @@ namespace UC_Dynamic
                     MAC.Add(adapter.GetPhysicalAddress().ToString());
                 }
             }
-            return MAC[0].ToString();
+            return MAC.Count > 0 ? MAC[0].ToString() : "";
         }
         private static List<string> Get_MAC_Address1()
         {
@@ -1216,20 +1221,20 @@ namespace UC_Dynamic
             if(UserData.LoginPlatform == null)
             {
                 if (_st_Account.csPassword != null)
-                    posdata = "action=product_list&email=" + _st_Account.csEmail + "&password=" + Class_MD5.getMd5Hash(_st_Account.csPassword);
+                    posdata = "action=product_list&email=" + Enc_Query(_st_Account.csEmail) + "&password=" + Class_MD5.getMd5Hash(_st_Account.csPassword);
                 else
-                    posdata = "action=product_list&email=" + _st_Account.csEmail + "&password=" + _st_Account.csMD5Password;
+                    posdata = "action=product_list&email=" + Enc_Query(_st_Account.csEmail) + "&password=" + _st_Account.csMD5Password;
 
 
             }
             else
             {
                 if(UserData.Id != null||UserData.LoginPlatform!=null)
-                    posdata = "action=product_list&email=" + _st_Account.csEmail + "&source=" + UserData.LoginPlatform + "&source_id=" + UserData.Id;
+                    posdata = "action=product_list&email=" + Enc_Query(_st_Account.csEmail) + "&source=" + UserData.LoginPlatform + "&source_id=" + UserData.Id;
 
 				else
 				{
-					posdata = "action=product_list&email=" + _st_Account.csEmail + "&source=" + UserData.LoginPlatform + "&source_id=" + _st_Account.csMD5Password;
+					posdata = "action=product_list&email=" + Enc_Query(_st_Account.csEmail) + "&source=" + UserData.LoginPlatform + "&source_id=" + _st_Account.csMD5Password;
 				}
 			}
 
@@ -1294,19 +1299,19 @@ namespace UC_Dynamic
             if (UserData.LoginPlatform == null)
             {
                 if (_st_Account.csPassword != null)
-                    posdata = "action=product_verification&email=" + _st_Account.csEmail + "&password=" + Class_MD5.getMd5Hash(_st_Account.csPassword) + "&product_sn=" + Redeem_product.csSerialNumber;
+                    posdata = "action=product_verification&email=" + Enc_Query(_st_Account.csEmail) + "&password=" + Class_MD5.getMd5Hash(_st_Account.csPassword) + "&product_sn=" + Redeem_product.csSerialNumber;
                 else
-                    posdata = "action=product_verification&email=" + _st_Account.csEmail + "&password=" + _st_Account.csMD5Password + "&product_sn=" + Redeem_product.csSerialNumber;
+                    posdata = "action=product_verification&email=" + Enc_Query(_st_Account.csEmail) + "&password=" + _st_Account.csMD5Password + "&product_sn=" + Redeem_product.csSerialNumber;
 
 
             }
             else
             {
                 if (UserData.Id != null || UserData.LoginPlatform != null)
-                    posdata = "action=product_verification&email=" + _st_Account.csEmail + "&source=" + UserData.LoginPlatform + "&source_id=" + UserData.Id + "&product_sn=" + Redeem_product.csSerialNumber;
+                    posdata = "action=product_verification&email=" + Enc_Query(_st_Account.csEmail) + "&source=" + UserData.LoginPlatform + "&source_id=" + UserData.Id + "&product_sn=" + Redeem_product.csSerialNumber;
                 else
                 {
-                    posdata = "action=product_verification&email=" + _st_Account.csEmail + "&source=" + UserData.LoginPlatform + "&source_id=" + _st_Account.csMD5Password + "&product_sn=" + Redeem_product.csSerialNumber;
+                    posdata = "action=product_verification&email=" + Enc_Query(_st_Account.csEmail) + "&source=" + UserData.LoginPlatform + "&source_id=" + _st_Account.csMD5Password + "&product_sn=" + Redeem_product.csSerialNumber;
                 }
             }
 
@@ -2669,7 +2674,7 @@ namespace UC_Dynamic
                 {
                     string lines = File.ReadAllText(accountPath);
                     string[] em = lines.Split('\n');
-                    string pdata = em[0];
+                    string pdata = em[2];
 
 
 
