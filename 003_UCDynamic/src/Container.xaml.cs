@@ -66,7 +66,7 @@ namespace UC_Dynamic
             }
             catch (Exception)
             {
-                rStyleDictionary.Source = new Uri("pack://application:,,,/UC_My Device;Component/Resources/Img/Gaming.xaml", UriKind.Relative);
+                rStyleDictionary.Source = new Uri("pack://application:,,,/UC_My Device;Component/Resources/Img/Gaming.xaml", UriKind.RelativeOrAbsolute);
             }
 
 
