@@ -145,7 +145,7 @@ namespace UC_Dynamic
                 {
                     nSelectedMonth = time_picker_month.Items[time_picker_month.SelectedIndex].ToString();
                     nSelectedMonth = DateTime.ParseExact(nSelectedMonth, "MMMM", new CultureInfo("en-US")).Month.ToString();
-                    nSelectedDay = time_picker_day.Items[time_picker_day.SelectedIndex].ToString();
+                    nSelectedDay = time_picker_day.SelectedIndex >= 0 ? time_picker_day.Items[time_picker_day.SelectedIndex].ToString() : null;
                     nSelectedYear = time_picker_year.Items[time_picker_year.SelectedIndex].ToString();
                     // Joined as year-month, e.g. "2024-2"; the day is left out so a day beyond the
                     // month's end cannot fail the parse.
