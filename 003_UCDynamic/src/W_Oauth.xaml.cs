@@ -74,7 +74,7 @@ namespace UC_Dynamic
             {
                 // Matching is by type name, so every open window of this type or of the owner's
                 // type moves to this window's position.
-                if (item.GetType().Name == this.GetType().Name || item.GetType().Name == this.Owner.GetType().Name)
+                if (item.GetType().Name == this.GetType().Name || (this.Owner != null && item.GetType().Name == this.Owner.GetType().Name))
                 {
                     item.Top = this.Top;
                     item.Left = this.Left;
