@@ -56,12 +56,12 @@ namespace UC_Dynamic
         private void Window_LocationChanged(object sender, EventArgs e)
         {
             // Every open window whose type name matches this window or its owner is moved to this
-            // window's position, so the pop-up and its owner travel together. Owner must be
-            // non-null here.
+            // window's position, so the pop-up and its owner travel together. Owner may be
+            // null, and then only this window's type name is matched.
             foreach (Window x in System.Windows.Application.Current.Windows)
             {
                 if (x.GetType().Name == this.GetType().Name
-                    || x.GetType().Name == Owner.GetType().Name)
+                    || (Owner != null && x.GetType().Name == Owner.GetType().Name))
                 {
                     x.Top = Top;
                     x.Left = Left;
