@@ -93,7 +93,7 @@ namespace UC_Dynamic
             // Pop throws on an empty stack. With a single page pushed, the host is left with no
             // page to show after this call.
             Class_Login._PopWindow_Stack.Pop();
-            Canvas_PopMain.Content = Class_Login._PopWindow_Stack.First();
+            Canvas_PopMain.Content = Class_Login._PopWindow_Stack.FirstOrDefault();
         }
 
         public void setWindowBackground(BitmapImage image)
