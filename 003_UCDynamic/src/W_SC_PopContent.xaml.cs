@@ -67,7 +67,7 @@ namespace UC_Dynamic
             foreach (Window x in System.Windows.Application.Current.Windows)
             {
                 if (x.GetType().Name == Class_Login._W_PopContent.GetType().Name
-                    || x.GetType().Name == Class_Login._W_PopContent.Owner.GetType().Name)
+                    || (Class_Login._W_PopContent.Owner != null && x.GetType().Name == Class_Login._W_PopContent.Owner.GetType().Name))
                 {
                     // Each matched window is moved to this window's position and left topmost.
                     // Once any move has happened, the group stays above other applications.
