@@ -20,9 +20,9 @@ namespace UC_Dynamic
 
             warning_text.Text = text;
 
-            // The owner is the first window the application opened. WindowStartupLocation in the
-            // XAML centers the dialog on that owner.
-            Owner = System.Windows.Application.Current.Windows.OfType<Window>().FirstOrDefault();
+            // The owner is the first other window the application opened, if any. WindowStartupLocation
+            // in the XAML centers the dialog on that owner.
+            Owner = System.Windows.Application.Current.Windows.OfType<Window>().FirstOrDefault(w => w != this);
 
             // The dialog shows itself as soon as it is constructed, so callers only need to create
             // it.
@@ -53,7 +53,7 @@ namespace UC_Dynamic
                 // Moving the dialog moves the owner and every other open dialog of this type to
                 // the same position.
                 if (x.GetType().Name == this.GetType().Name
-                    || x.GetType().Name == Owner.GetType().Name)
+                    || (Owner != null && x.GetType().Name == Owner.GetType().Name))
                 {
                     x.Top = Top;
                     x.Left = Left;
