@@ -127,7 +127,7 @@ namespace UC_Dynamic
 
             // With API_NotFound, Initial never runs. No page is shown, and bInited stays false, so
             // the radio buttons do nothing.
-            if ((MainData.loader == null) || (MainData.loader.Count == 0) || (MainData.lightobjEx_list.Count == 0)) { MainData.WindowState = (int)WindowConnect_State.API_NotFound; return; }
+            if ((MainData.loader == null) || (MainData.loader.Count == 0) || (MainData.lightobjEx_list.Count != MainData.loader.Count)) { MainData.WindowState = (int)WindowConnect_State.API_NotFound; return; }
             MainData.WindowState = (int)WindowConnect_State.API_OK;
 
             Initial();
