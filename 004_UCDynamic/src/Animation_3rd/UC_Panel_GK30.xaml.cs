@@ -253,6 +253,7 @@ namespace UC_Dynamic.Animation_3rd
             {
                 Device_GK30.GK30_LED[6].Fill = new SolidColorBrush(Color.FromRgb(_r, _g, _b));
                 Device_GK30.GK30_LED[6].Opacity = 0.4;
+                Device_GK30.GK30[6, 2] = (byte)main_window.ColorPalette2.GridViewSelectIndex;
 
                 // Row 6's own column 3 flag decides whether that piece keeps its outline.
                 if (Device_GK30.GK30[6, 3] != 0x1)
