@@ -54,7 +54,7 @@ namespace UC_Dynamic.Animation_3rd
             this.Animation2.Visibility = System.Windows.Visibility.Visible;
             this.Animation3.Visibility = System.Windows.Visibility.Visible;
             this.All.Visibility = System.Windows.Visibility.Hidden;
-            this.Dragon.Visibility = System.Windows.Visibility.Hidden;         
+            this.Dragon.Visibility = System.Windows.Visibility.Visible;         
             // The styles watch Tag, so all three shapes are reset to "Stop" before a new style can
             // set "Start".
             this.Path1.Tag = "Stop";
