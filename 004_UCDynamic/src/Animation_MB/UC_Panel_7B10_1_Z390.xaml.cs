@@ -86,10 +86,10 @@ namespace UC_Dynamic.Animation_MB
                     CheckedCallback();
                     break;
                 case "JCORSAIR_STRIP":
-                    // Leaving the index alone when it is above 5 keeps a host-set index such as 7
+                    // Leaving the index alone when it is 6 to 8 keeps a host-set index such as 7
                     // from being overwritten by a JCORSAIR_STRIP check. In that case the callback
                     // is also skipped.
-                    if (MainData.iCheckedCallBackIndex > 5)
+                    if (MainData.iCheckedCallBackIndex > 5 && MainData.iCheckedCallBackIndex <= 8)
                         break;
                     MainData.iCheckedCallBackIndex = 5;
                     CheckedCallback();
@@ -378,6 +378,13 @@ namespace UC_Dynamic.Animation_MB
                     // Whole-board effects show all three animation layers and reuse slot 0 of
                     // Array_Storyboard. The flag tells later calls to stop this storyboard and
                     // reset the zones.
+                    for (int i = 0; i < Array_Storyboard.Length; i++)
+                    {
+                        if (Array_Storyboard[i] != null)
+                        {
+                            Array_Storyboard[i].Stop();
+                        }
+                    }
                     Animations = true;
                     Animation1.Visibility = Visibility.Visible;
                     Animation2.Visibility = Visibility.Visible;
