@@ -70,10 +70,10 @@ namespace UC_Dynamic.Animation_MB
                     CheckedCallback.Invoke();
                     break;
                 case "JCORSAIR":
-                    // JCORSAIR reports index 5 and fires the callback only when the stored index
-                    // is not above 5. Any larger value already held in MainData is kept, and no
-                    // callback is sent.
-                    if (MainData.iCheckedCallBackIndex <= 5)
+                    // JCORSAIR reports index 5 and fires the callback unless the stored index is
+                    // 6-8, which also map to this button. Such a value already held in MainData is
+                    // kept, and no callback is sent.
+                    if (MainData.iCheckedCallBackIndex <= 5 || MainData.iCheckedCallBackIndex > 8)
                     {
                         MainData.iCheckedCallBackIndex = 5;
                         CheckedCallback.Invoke();
