@@ -348,6 +348,16 @@ namespace UC_Dynamic.Animation_MB
                     }
                     // Single-storyboard effects animate the Animation1 and Animation2 layers, so
                     // those layers are made visible again and the flag is set for the next reset.
+                    if (Animations)
+                    {
+                        for (int i = 0; i < Array_Storyboard.Length; i++)
+                        {
+                            if (Array_Storyboard[i] != null)
+                            {
+                                Array_Storyboard[i].Stop();
+                            }
+                        }
+                    }
                     Animations = true;
                     Animation1.Visibility = Visibility.Visible;
                     Animation2.Visibility = Visibility.Visible; 
