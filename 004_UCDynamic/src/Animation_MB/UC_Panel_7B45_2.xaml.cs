@@ -98,10 +98,9 @@ namespace UC_Dynamic.Animation_MB
                     CheckedCallback();
                     break;
                 case "JCORSAIR_STRIP":
-                    // When the index is already above 6 (for example 10 or more, which
-                    // SetCheckedStyle treats as "clear all"), checking the last button neither
-                    // overwrites the index nor raises the callback.
-                    if (MainData.iCheckedCallBackIndex > 6) break;
+                    // An index of 7 to 9, which SetCheckedStyle shows on this button, is kept and
+                    // no callback is raised.
+                    if (MainData.iCheckedCallBackIndex > 6 && MainData.iCheckedCallBackIndex <= 9) break;
                     MainData.iCheckedCallBackIndex = 6;
                     CheckedCallback();
                     break;
