@@ -390,6 +390,8 @@ namespace UC_Dynamic.Animation_MB
 
                         // A whole-board animation uses slot 0 only and the unsuffixed resource
                         // name. Slots 1 and 2 are left as they were.
+                        if (Array_Storyboard[0] != null)
+                            Array_Storyboard[0].Stop();
                         Array_Storyboard[0] = TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard;
 
                         if (Array_Storyboard[0] != null)
