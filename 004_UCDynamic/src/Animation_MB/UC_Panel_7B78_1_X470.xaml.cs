@@ -66,7 +66,6 @@ namespace UC_Dynamic.Animation_MB
         private void UC_Panel_7B78_1_X470_Checked(object sender, RoutedEventArgs e)
         {
             MainData.iCheckedCallBackIndex = Convert.ToInt32((sender as RadioButton).Tag);
-            CheckedCallback();
 
             switch((sender as RadioButton).Name)
             {
