@@ -118,9 +118,10 @@ namespace UC_Dynamic.Animation_MB
                     CheckedCallback();
                     break;
                 case "JCORSAIR_STRIP":
-                    // The strip button only claims index 6 when the current index is 6 or below. A
-                    // value above 6 stays in place and CheckedCallback is not called.
-                    if (MainData.iCheckedCallBackIndex <= 6)
+                    // The strip button claims index 6 when the current index is 6 or below, or above
+                    // 9 (nothing selected). A value of 7 to 9 stays in place and CheckedCallback is
+                    // not called.
+                    if (MainData.iCheckedCallBackIndex <= 6 || MainData.iCheckedCallBackIndex > 9)
                     {
                         MainData.iCheckedCallBackIndex = 6;
                         CheckedCallback();
