@@ -265,6 +265,8 @@ namespace UC_Dynamic.Animation_MB
                         // resets the zone paths.
                         Animations = true;
                         Animation.Visibility = Visibility.Visible;
+                        if (Array_Storyboard[0] != null)
+                            Array_Storyboard[0].Stop();
                         Array_Storyboard[0] = TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard;
                         if (Array_Storyboard[0]!=null)
                             Array_Storyboard[0].Begin();
@@ -433,9 +435,9 @@ namespace UC_Dynamic.Animation_MB
                     CheckedCallback();
                     break;
                 case "JCORSAIR_STRIP":
-                    // JCORSAIR_STRIP reports only when the current index is 5 or less. A larger
-                    // index set elsewhere is kept, and no callback is raised.
-                    if (MainData.iCheckedCallBackIndex <= 5)
+                    // JCORSAIR_STRIP reports only when the current index is 5 or less, or above 8
+                    // (no selection). An index of 6 to 8 set elsewhere is kept, and no callback is raised.
+                    if (MainData.iCheckedCallBackIndex <= 5 || MainData.iCheckedCallBackIndex > 8)
                     {
                         MainData.iCheckedCallBackIndex = 5;
                         CheckedCallback();
