@@ -124,10 +124,10 @@ namespace UC_Dynamic.Animation_MB
                     MainData.iCheckedCallBackIndex = 4;
                     CheckedCallback();
                     break;
-                // JCORSAIR only reports when the stored index is 5 or below. A larger index (6 to
-                // 8) is left as it is, and no callback is raised.
+                // JCORSAIR reports unless the stored index is 6 to 8. Such an index is left as it
+                // is, and no callback is raised.
                 case "JCORSAIR":
-                    if (MainData.iCheckedCallBackIndex <= 5)
+                    if (MainData.iCheckedCallBackIndex <= 5 || MainData.iCheckedCallBackIndex > 8)
                     {
                         MainData.iCheckedCallBackIndex = 5;
                         CheckedCallback();
@@ -461,6 +461,14 @@ namespace UC_Dynamic.Animation_MB
                         // reset the zones first.
                         Animations = true;
                         Animation.Visibility = System.Windows.Visibility.Visible;
+
+                        for (int i = 0; i < Array_Storyboard.Length; i++)
+                        {
+                            if (Array_Storyboard[i] != null)
+                            {
+                                Array_Storyboard[i].Stop();
+                            }
+                        }
 
                         Array_Storyboard[0] = this.TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard;
                         if (Array_Storyboard[0] != null)
