@@ -69,11 +69,11 @@ namespace UC_Dynamic.Animation_MB {
                     MainData.iCheckedCallBackIndex = 4;
                     CheckedCallback();
                     break;
-                // Indices above 5 are kept when JCORSAIR is checked and no callback is raised.
+                // Indices 6 to 8 are kept when JCORSAIR is checked and no callback is raised.
                 // This lets values 6 to 8, which SetCheckedStyle also shows on the JCORSAIR
                 // button, survive the Checked event that method raises.
                 case "JCORSAIR":
-                    if (MainData.iCheckedCallBackIndex <= 5)
+                    if (MainData.iCheckedCallBackIndex <= 5 || MainData.iCheckedCallBackIndex > 8)
                     {
                         MainData.iCheckedCallBackIndex = 5;
                         CheckedCallback();
@@ -378,6 +378,10 @@ namespace UC_Dynamic.Animation_MB {
                     // in slot 0. Animations is set so the next call resets the zones first.
                     Animations = true;
                     this.Animation.Visibility = Visibility.Visible;
+                    if (Array_Storyboard[0] != null)
+                    {
+                        Array_Storyboard[0].Stop();
+                    }
                     Array_Storyboard[0] = TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard;
                     if (Array_Storyboard[0] != null)
                     {
