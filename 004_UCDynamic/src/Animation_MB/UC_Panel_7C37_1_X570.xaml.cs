@@ -341,6 +341,10 @@ namespace UC_Dynamic.Animation_MB
                         // the plain style name, without a suffix.
                         this.Animations = true;
                         this.Animation.Visibility = System.Windows.Visibility.Visible;
+                        if (this.Array_Storyboard[0] != null)
+                        {
+                            this.Array_Storyboard[0].Stop();
+                        }
                         this.Array_Storyboard[0] = this.TryFindResource(ItemStylesName[In_StyleIndex]) as System.Windows.Media.Animation.Storyboard;
                         if (this.Array_Storyboard[0] != null)
                         {
