@@ -375,6 +375,10 @@ namespace UC_Dynamic.Animation_MB
                     // Whole-panel animations use a single storyboard named exactly as the style
                     // and keep it in slot 0; the Animations flag makes the next call stop it and
                     // reset the zones.
+                    if (Array_Storyboard[0] != null)
+                    {
+                        Array_Storyboard[0].Stop();
+                    }
                     Array_Storyboard[0] = TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard;
                     if (Array_Storyboard[0] != null)
                     {
