@@ -111,12 +111,12 @@ namespace UC_Dynamic.Animation_MB
 			}
 			if (MainData.iLeaveCallBackIndex >= 5)
 			{
-				if (this.listRadio[4].IsChecked.Value)
+				if (this.listRadio[5].IsChecked.Value)
 				{
-					this.listRest[4].Opacity = 0.1;
+					this.listRest[5].Opacity = 0.1;
 					return;
 				}
-				this.listRest[4].Opacity = 0.0;
+				this.listRest[5].Opacity = 0.0;
 				return;
 			}
 			else
@@ -140,7 +140,7 @@ namespace UC_Dynamic.Animation_MB
 			}
 			if (MainData.iCheckedCallBackIndex >= 5)
 			{
-				this.listRadio[4].IsChecked = new bool?(true);
+				this.listRadio[5].IsChecked = new bool?(true);
 			}
 			else
 			{
