@@ -89,7 +89,11 @@ namespace UC_Dynamic.Animation_MB {
 
                 if (ItemStylesName[In_StyleIndex].Equals("Animations_Lighting")) {
                     // Lighting uses the key name plus "_" plus area, e.g. "Animations_Lighting_0".
-                    // It does not stop the previous storyboard or show the Animation layer.
+                    // It stops the previous storyboard in that slot but does not show the Animation layer.
+                    if (Array_Storyboard[In_Area] != null) {
+                        Array_Storyboard[In_Area].Stop();
+                    }
+
                     Array_Storyboard[In_Area] = TryFindResource(ItemStylesName[In_StyleIndex] + "_" + In_Area.ToString()) as Storyboard;
 
                     if (Array_Storyboard[In_Area] != null) {
