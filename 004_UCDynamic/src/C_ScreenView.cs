@@ -77,12 +77,14 @@ namespace UC_Dynamic
                 // itself can't be requested.
                 if (In_Left == 0 && In_Top == 0)
                 {
-                    // ActualWidth and ActualHeight are 0 until layout, so centring before the
-                    // window is measured puts its corner at the middle of the screen.
-                    if (!double.IsNaN(In_Window.ActualWidth) && !double.IsNaN(In_Window.ActualHeight))
+                    // ActualWidth and ActualHeight are 0 until layout, so the requested Width and
+                    // Height are used before the window is measured.
+                    double temp_W = In_Window.ActualWidth > 0 ? In_Window.ActualWidth : In_Window.Width;
+                    double temp_H = In_Window.ActualHeight > 0 ? In_Window.ActualHeight : In_Window.Height;
+                    if (!double.IsNaN(temp_W) && !double.IsNaN(temp_H))
                     {
-                        In_Window.Left = (SystemParameters.WorkArea.Width - In_Window.ActualWidth) / 2;
-                        In_Window.Top = (SystemParameters.WorkArea.Height - In_Window.ActualHeight) / 2;
+                        In_Window.Left = (SystemParameters.WorkArea.Width - temp_W) / 2;
+                        In_Window.Top = (SystemParameters.WorkArea.Height - temp_H) / 2;
                     }
                 }
                 else
