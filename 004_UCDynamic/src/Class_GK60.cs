@@ -312,7 +312,7 @@ namespace UC_Dynamic
             HID_Basic.WriteDeviceOutput(device, Data, 65);
             HID_Basic.ReadDeviceInput(device, Customize_Page3, 65);
             Disable();
-            if (Data[5] == 0x46 && Data[6] == 0x41)
+            if ((Customize_Page1[5] == 0x46 && Customize_Page1[6] == 0x41) || (Customize_Page2[5] == 0x46 && Customize_Page2[6] == 0x41) || (Customize_Page3[5] == 0x46 && Customize_Page3[6] == 0x41))
             {
                 return false;
             }
