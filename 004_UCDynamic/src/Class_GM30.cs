@@ -360,8 +360,9 @@ namespace UC_Dynamic
             GetStyle();
             CurrentSpeed = Speed;
             CurrentDirection = Direction;
-            // FadeOutSpeed is taken as a parameter but never stored here, so SetStyle sends the
-            // value read back by GetStyle.
+            // FadeOutSpeed is taken as a parameter and stored here, so SetStyle sends the
+            // requested value.
+            CurrentFadeOutSpeed = FadeOutSpeed;
             CurrentRGBColor = RGBColor;
             CurrentBrightness = Brightness;
             CurrentR = R;
@@ -377,6 +378,7 @@ namespace UC_Dynamic
             CurrentStyle = Convert.ToByte(LED_Style.Reactive);
             GetStyle();
             CurrentSpeed = Speed;
+            CurrentFadeOutSpeed = FadeOutSpeed;
             CurrentRGBColor = RGBColor;
             CurrentBrightness = Brightness;
             CurrentR = R;
