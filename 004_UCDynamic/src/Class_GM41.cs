@@ -321,8 +321,9 @@ namespace UC_Dynamic
             //Minute
             EnableRemoteControl();
 
-            // This loop has no retry count and checks only the Enable echo. A device that never
-            // echoes keeps it spinning forever.
+            // This loop checks only the Enable echo and, like the others, gives up after about
+            // 5 s if the device never echoes.
+            int times = 0;
             do
             {
                 Array.Clear(SetFeatureData, 0, 65);
@@ -335,7 +336,8 @@ namespace UC_Dynamic
                 HID_Basic.WriteDeviceOutput(device, SetFeatureData, 65);
                 HID_Basic.ReadDeviceInput(device, GetFeatureData, 65);
                 Thread.Sleep(10);
-            } while (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.LedSetting2 || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.MBLED_0x90 || GetFeatureData[(int)HID56F.Byte.Data5] != Enable);
+                times++;
+            } while (times <= 500 && (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.LedSetting2 || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.MBLED_0x90 || GetFeatureData[(int)HID56F.Byte.Data5] != Enable));
 
             Save();
             DisableRemoteControl();
