@@ -185,6 +185,7 @@ namespace UC_Dynamic
         public static UC_Panel_Settings Panel_Settings = null;
 
         private static Class_INI log_err = null;
+        private static readonly object PartItemLock = new object();
         public static AmbiWindow ambi_window = null;
         public static System.Windows.ResourceDictionary rMainWindow = null;
         internal static string CurrentWorkPath = AppDomain.CurrentDomain.BaseDirectory;
@@ -355,8 +356,12 @@ namespace UC_Dynamic
         {
             Task.Factory.StartNew(() =>
             {
-                PartItemToStructPartItem();
-                var tmp = Encoding.ASCII.GetBytes(C_JSON.JSONSerializer(DataCenter.List_Struct_PartItem));
+                byte[] tmp;
+                lock (PartItemLock)
+                {
+                    PartItemToStructPartItem();
+                    tmp = Encoding.ASCII.GetBytes(C_JSON.JSONSerializer(DataCenter.List_Struct_PartItem));
+                }
 
                 var cmd = new byte[CMD_UI_Send_List_PartItem.Length + tmp.Length];
                 Buffer.BlockCopy(CMD_UI_Send_List_PartItem, 0, cmd, 0, CMD_UI_Send_List_PartItem.Length);
@@ -389,8 +394,12 @@ namespace UC_Dynamic
         {
             Task.Factory.StartNew(() =>
             {
-                PartItemToStructPartItem();
-                var tmp = Encoding.ASCII.GetBytes(C_JSON.JSONSerializer(DataCenter.List_Struct_PartItem));
+                byte[] tmp;
+                lock (PartItemLock)
+                {
+                    PartItemToStructPartItem();
+                    tmp = Encoding.ASCII.GetBytes(C_JSON.JSONSerializer(DataCenter.List_Struct_PartItem));
+                }
 
                 var cmd = new byte[CMD_UI_Send_List_PartItem.Length + tmp.Length];
                 Buffer.BlockCopy(CMD_UI_Send_List_PartItem, 0, cmd, 0, CMD_UI_Send_List_PartItem.Length);
@@ -438,10 +447,13 @@ namespace UC_Dynamic
                 _struct_PartItem.StyleSelectIndex = List_PartItem[i].StyleSelectIndex;
                 try
                 {
-                    // The cast succeeds only when ExtendParameter1 holds a List<int>. For any
-                    // other type, such as the byte array set by LoadData, the failure is swallowed
-                    // and the field keeps its default.
-                    _struct_PartItem.ExtendParameter1 = ((List<int>)List_PartItem[i].ExtendParameter1).ToArray();
+                    // ExtendParameter1 may hold a List<int> or the byte array set by LoadData. For
+                    // any other type the failure is swallowed and the field keeps its default.
+                    byte[] extBytes = List_PartItem[i].ExtendParameter1 as byte[];
+                    if (extBytes != null)
+                        _struct_PartItem.ExtendParameter1 = extBytes.Select(x => (int)x).ToArray();
+                    else
+                        _struct_PartItem.ExtendParameter1 = ((List<int>)List_PartItem[i].ExtendParameter1).ToArray();
                 }
                 catch
                 {
