@@ -2842,7 +2842,7 @@ namespace UC_Dynamic
                                         // index; for example "2" selects the third entry.
                                         System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                         {
-                                            cmbDirection.SelectedIndex = Convert.ToInt32(item1);
+                                            try { cmbDirection.SelectedIndex = Convert.ToInt32(item1); } catch { }
                                         }));
                                     }
                                     catch
@@ -2887,7 +2887,7 @@ namespace UC_Dynamic
                                         {
                                             // The reported brightness is shifted up by one before
                                             // being shown; a report of 0 shows 1.
-                                            Slider_FadeOut.SetFeedBackValue(Convert.ToInt32(items[0]) + 1);
+                                            try { Slider_FadeOut.SetFeedBackValue(Convert.ToInt32(items[0]) + 1); } catch { }
                                         }));
                                     }
                                     catch
@@ -2898,7 +2898,7 @@ namespace UC_Dynamic
                                         // 方向
                                         System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                         {
-                                            cmbDirection.SelectedIndex = Convert.ToInt32(items[1]);
+                                            try { cmbDirection.SelectedIndex = Convert.ToInt32(items[1]); } catch { }
                                         }));
                                     }
                                     catch
@@ -2948,7 +2948,7 @@ namespace UC_Dynamic
                                         System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                         {
                                             // A report of 0 is shown on the slider as 1.
-                                            Slider_FadeOut.SetFeedBackValue(Convert.ToInt32(items[0])+1);
+                                            try { Slider_FadeOut.SetFeedBackValue(Convert.ToInt32(items[0])+1); } catch { }
                                         }));
                                     }
                                     catch
@@ -2959,7 +2959,7 @@ namespace UC_Dynamic
                                         // 方向
                                         System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                         {
-                                            cmbDirection.SelectedIndex = Convert.ToInt32(items[1]);
+                                            try { cmbDirection.SelectedIndex = Convert.ToInt32(items[1]); } catch { }
                                         }));
                                     }
                                     catch
