@@ -287,12 +287,17 @@ namespace UC_Dynamic
 
         /// <summary>
         /// Committing on LostFocus relies on the preview handler having already normalised the
-        /// text. Text that still won't parse makes Convert.ToInt32 throw here.
+        /// text. Text that still won't parse is not stored.
         /// </summary>
         private void Text_Message_LostFocus(object sender, RoutedEventArgs e)
         {
             GetTextBoxFocus = false;
             Caret.Visibility = Visibility.Hidden;
+
+            if (!int.TryParse((sender as System.Windows.Controls.TextBox).Text, out int iValue))
+            {
+                return;
+            }
 
             if ((sender as System.Windows.Controls.TextBox).Name.IndexOf("1") > -1)
             {
@@ -917,9 +922,9 @@ namespace UC_Dynamic
                                 if (StackButtonArray[i].stack_button.Tag.ToString() == CurrentPartTag)
                                 {
                                     string[] sBuffer = StackButtonArray[i].stack_button.Tag.ToString().Split('|');
-                                    // Tag format is "device|index|...". The button is re-clicked
-                                    // only if the device is listed in SSimulationData and its
-                                    // index still exists in List_PartItem.
+                                    // Tag format is "style|device|index|count". The button is
+                                    // re-clicked only if the device is listed in SSimulationData
+                                    // and its index still exists in List_PartItem.
                                     if (MainData.GetRegKey("LED", "SSimulationData").IndexOf(sBuffer[1]) >= 0)
                                     {
                                         if (Convert.ToInt32(sBuffer[2]) < MainData.List_PartItem.Count)
@@ -938,7 +943,8 @@ namespace UC_Dynamic
         private void CorsairDeviceAdd(int UIndex, string main_device)
         {
             // The part is added right away, but its button is built later on the dispatcher. The
-            // index used in the tag is read from Count at that later time.
+            // index used in the tag is taken from Count when the part is added.
+            int iPartIndex = MainData.List_PartItem.Count;
             MainData.List_PartItem.Add(MainData.GetPartItemByID(UIndex));
             System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
             {
@@ -969,7 +975,7 @@ namespace UC_Dynamic
                 {
                     // The new button's tag is "device|lastIndex|1", the same pipe format that the
                     // hotkey refresh splits.
-                    ModifyButtonArray(0, main_device + "|" + (MainData.List_PartItem.Count - 1).ToString() + "|1", sStyle);
+                    ModifyButtonArray(0, main_device + "|" + iPartIndex.ToString() + "|1", sStyle);
                     IconCount++;
                     ChangeZone(IconCount, StackButtonArray);
                 }
