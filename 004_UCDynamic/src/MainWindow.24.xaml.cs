@@ -370,16 +370,16 @@ namespace UC_Dynamic
                                     bShow = true;
                                     {
                                         // If the saved style is "Off", this entry starts at style
-                                        // index 0. This writes List_PartItem[UIndex], where UIndex
-                                        // is the supported-device index from
-                                        // VerifySupportDevice(0, ID) and not the position the item
-                                        // was appended at.
+                                        // index 0. The entry is looked up in List_PartItem by its
+                                        // device ID.
                                         string strSaveStyle = MainData.GetRegKey("LED", "GM08_SaveStyle");
                                         if (!string.IsNullOrEmpty(strSaveStyle))
                                         {
                                             if (strSaveStyle == "Off")
                                             {
-                                                MainData.List_PartItem[UIndex].StyleSelectIndex = 0;
+                                                int partIndex = MainData.List_PartItem.FindIndex(x => x.MainDevice == ID);
+                                                if (partIndex > -1)
+                                                    MainData.List_PartItem[partIndex].StyleSelectIndex = 0;
                                             }
                                         }
                                     }
@@ -395,7 +395,9 @@ namespace UC_Dynamic
                                         {
                                             if (strSaveStyle == "Off")
                                             {
-                                                MainData.List_PartItem[UIndex].StyleSelectIndex = 0;
+                                                int partIndex = MainData.List_PartItem.FindIndex(x => x.MainDevice == ID);
+                                                if (partIndex > -1)
+                                                    MainData.List_PartItem[partIndex].StyleSelectIndex = 0;
                                             }
                                         }
                                     }
