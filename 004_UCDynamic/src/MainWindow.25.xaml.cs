@@ -33,6 +33,7 @@ namespace UC_Dynamic
                     sReg.IndexOf("0D60") > -1 || sReg.IndexOf("0D7A") > -1 || sReg.IndexOf("0D7B") > -1 ||
                     sReg.IndexOf("0D7C") > -1 || sReg.IndexOf("0D70") > -1 ||  sReg.IndexOf("0D11") > -1 ||
                     sReg.IndexOf("0D30") > -1 || sReg.IndexOf("0D41") > -1 || sReg.IndexOf("0D4B") > -1 ||
+                    sReg.IndexOf("0750") > -1 ||
                     sReg.IndexOf("0D4C") > -1 || sReg.IndexOf("0D2E") > -1 || sReg.IndexOf("2871") > -1) 
                 {
                     // CurrentPartTag is a '|'-separated tag. Index 1 must exist here, or the
@@ -171,6 +172,7 @@ namespace UC_Dynamic
                             IsSyncGm50 = true;
                             IsSyncGm11 = true;
                             IsSyncGm30 = true;
+                            IsSyncGm41 = true;
                             IsSyncGk50LP = true;
                             IsSyncGk50E = true;
                             IsSyncGk50LP_TKL = true;
@@ -326,7 +328,7 @@ namespace UC_Dynamic
         /// </summary>
         public void StopWatcher(string MethodName)
         {
-            if (MethodName.IndexOf("RegEvent_CorsairSDKWatcher") == 0)
+            if (MethodName.IndexOf("RegEvent_CorsairSDKWatcher") > -1)
             {
                 if (RegEvent_Corsair_SDK_Watcher != null)
                 {
@@ -336,7 +338,7 @@ namespace UC_Dynamic
                 }
             }
 
-            if (MethodName.IndexOf("RegEvent_MultiDeviceWatcher") == 0)
+            if (MethodName.IndexOf("RegEvent_MultiDeviceWatcher") > -1)
             {
                 if (RegEvent_MultiDevice_Watcher != null)
                 {
@@ -346,7 +348,7 @@ namespace UC_Dynamic
                 }
             }
 
-            if (MethodName.IndexOf("RegEvent_LED_PreSync_Watcher") == 0)
+            if (MethodName.IndexOf("RegEvent_LED_PreSync_Watcher") > -1)
             {
                 if (RegEvent_LED_PreSync_Watcher != null)
                 {
@@ -356,7 +358,7 @@ namespace UC_Dynamic
                 }
             }
 
-            if (MethodName.IndexOf("RegEvent_LEDWatcher") == 0)
+            if (MethodName.IndexOf("RegEvent_LEDWatcher") > -1)
             {
                 if (RegEvent_LED_Watcher != null)
                 {
