@@ -249,6 +249,7 @@ namespace UC_Dynamic
                         // run. The rejection paths below call VerifySupportDevice with mode 1 and
                         // return, so no button is created for that device.
                         MainData.List_PartItem.Add(MainData.GetPartItemByID(UIndex));
+                        int iPartIndex = MainData.List_PartItem.Count - 1;
                         // iUSB_Flag is set to 1 whenever the list changes, on arrival and on
                         // removal.
                         iUSB_Flag = 1;
@@ -974,7 +975,7 @@ namespace UC_Dynamic
                                 // list index. For example, with 4 items in the list the tag is
                                 // "VID_0DB0&PID_0D20|3|1". The removal path rebuilds the same
                                 // shape from Uindex to find the button.
-                                ModifyButtonArray(0, ID + "|" + (MainData.List_PartItem.Count - 1).ToString() + "|" + "1", sPath);
+                                ModifyButtonArray(0, ID + "|" + iPartIndex.ToString() + "|" + "1", sPath);
                                 // IconCount must stay in step with the buttons added and removed,
                                 // because ChangeZone lays the buttons out from it.
                                 IconCount++;
@@ -990,7 +991,7 @@ namespace UC_Dynamic
                                 SettingZone.icon_Voice.IsChecked = AmbientSettingZone.cb_VoiceCMD_OnOff.IsChecked.Value;
                                 // With exactly one device, its panel is opened right away, so the
                                 // user does not land on an empty selection.
-                                if (MainData.List_PartItem.Count == 1)
+                                if (MainData.List_PartItem.Count == 1 && StackButtonArray[0] != null)
                                 {
                                     stack_button_Click(StackButtonArray[0].stack_button, null);
                                 }
