@@ -444,7 +444,7 @@ namespace UC_Dynamic
 								{
 									for (int j = 0; j < list_All[i].Count; j++)
 									{
-										if (list_All[i][j] == 0)
+										if (list_All[i][j] == 0 && i != intStyleIndex)
 										{
 											list_All[intStyleIndex].Clear();
 											foreach (int item in list_All[i])
@@ -573,7 +573,7 @@ namespace UC_Dynamic
                                             // The group lookup matches on this device's position
                                             // in List_PartItem, not on the zero index used by the
                                             // all-sync knob handler.
-                                            if (this.list_All[i][j] == intIndex)
+                                            if (this.list_All[i][j] == intIndex && i != intData1)
                                             {
                                                 this.list_All[intData1].Clear();
                                                 foreach (int item in this.list_All[i])
