@@ -348,8 +348,9 @@ namespace UC_Dynamic
             bool bSyncCheckIsFalse = false;
             bool bStackButtonCheckIsTrue = false;
             // First pass only gathers state. Second pass: if any stack button was selected, every
-            // sync check is set on; otherwise each takes bSyncCheckIsFalse, so a full set of ticks
-            // stays on and a partial set is switched on for all.
+            // sync check is set on; otherwise each takes bSyncCheckIsFalse, so a partial set is
+            // switched on for all and a full set is switched off. AllSync_Unchecked forces the box
+            // back on, so clicking it again toggles all ticks this way.
             for (int i = 0; i < StackButtonArray.Length; i++)
             {
                 if (StackButtonArray[i] != null)
@@ -720,7 +721,7 @@ namespace UC_Dynamic
                     // to about 7 seconds for the registry handshake before applying.
                     if (bRazerSwitchChecked) //強制關閉渲染先關閉RGB 光圈
                     {
-                        Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                        Application.Current.Dispatcher.Invoke(new Action(() =>
                         {
                             {
                                 CheckBox_EnableSwitch.IsChecked = false;
