@@ -1090,15 +1090,14 @@ namespace UC_Dynamic
             CurrentProfileIndex = 1;
             Class_INI TKINI = new Class_INI("DeviceIndex.cfg");
             string myprofile = "";
-            // tempList must be non-empty at this point. An empty list throws here, even though the
-            // check above allows zero items.
-            if (tempList[0].ItemType == "S01")
+            // With an empty tempList no stored value is read, and the profile falls back to 1.
+            if (tempList.Count > 0 && tempList[0].ItemType == "S01")
             {
                 // S01 items store their profile under the "SLI" key in DeviceIndex.cfg. Every
                 // other item uses its MainDevice name. A missing entry falls back to "1".
                 myprofile = TKINI.IniReadValue("CurrentProfileIndex", "SLI", "1");
             }
-            else
+            else if (tempList.Count > 0)
             {
                 myprofile = TKINI.IniReadValue("CurrentProfileIndex", tempList[0].MainDevice, "1");
             }
