@@ -309,7 +309,7 @@ namespace UC_Dynamic
                         }
                         break;
                     case EnumChipest.NUC126_B926:
-                        if (CurrentStyleIndex <= MainData.List_PartItem[tempList[0].Index].Style.Count)
+                        if (CurrentStyleIndex < MainData.List_PartItem[tempList[0].Index].Style.Count)
                             switch (MainData.List_PartItem[tempList[0].Index].Style[CurrentStyleIndex])
                             {
                                 case EnumStyle.NoAnimation:
