@@ -22,7 +22,7 @@ namespace UC_Dynamic {
         int ColorBlock_FocusIndex = -1;
         byte[] Array_BaseColorValue = new byte[3], Array_CurrentColorValue = new byte[3];
         double BrightnessOffest = 0.5;
-        System.Windows.Media.LinearGradientBrush LinearGradientBrush_Brush = new System.Windows.Media.LinearGradientBrush();
+        System.Windows.Media.LinearGradientBrush LinearGradientBrush_Brush = new System.Windows.Media.LinearGradientBrush() { StartPoint = new System.Windows.Point(0, 0), EndPoint = new System.Windows.Point(0, 1) };
 
         public UC_ColorPalette3() {
             this.InitializeComponent();
@@ -305,6 +305,7 @@ namespace UC_Dynamic {
                 for (int i = 0; i < 10; i++) {
                     if (i >= 4) {
                         Array_PathBlock[i].Fill.Opacity = IsEnabled ? 1d : 0.24;
+                        Array_PathBlock[i].Opacity = 1;
                     } else {
                         Array_PathBlock[i].Fill = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(IsEnabled ? (byte)255 : (byte)60, Array_ColorBlockValue[i][0], Array_ColorBlockValue[i][1], Array_ColorBlockValue[i][2]));
                     }
@@ -534,6 +535,10 @@ namespace UC_Dynamic {
                 if (i != 4) {
                     this.Array_PathBlock[i].Fill = new System.Windows.Media.SolidColorBrush( System.Windows.Media.Color.FromRgb( Array_ColorBlockValue[i][0],   Array_ColorBlockValue[i][1],   Array_ColorBlockValue[i][2] ) );
                 }
+            }
+
+            for (int i = 4; i < 10; i++) {
+                Array_PathBlock[i].Opacity = 1;
             }
 
             ParseRGB(DefaultColor);
