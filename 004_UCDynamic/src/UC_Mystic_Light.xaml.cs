@@ -652,7 +652,7 @@ namespace UC_Dynamic
             {
                 // If loading the chosen image set throws, the Gaming set is used instead. This
                 // assignment is not guarded, so a failure here propagates out of the constructor.
-                dict2.Source = new Uri(@"pack://application:,,,/UC_Mystic_Light;Component/Resources/Img/Gaming.xaml", UriKind.Relative);
+                dict2.Source = new Uri(@"pack://application:,,,/UC_Mystic_Light;Component/Resources/Img/Gaming.xaml", UriKind.RelativeOrAbsolute);
             }
             // dict2 is merged last, so its keys take precedence over both language dictionaries.
             Application.Current.Resources.MergedDictionaries.Add(dict2);
