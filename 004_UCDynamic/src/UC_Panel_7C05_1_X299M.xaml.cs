@@ -382,6 +382,10 @@ namespace UC_Dynamic
                             // Full-panel animations use storyboard slot 0 only and show the
                             // Animation grid. Setting Animations to true makes the next lighting
                             // or static call stop every slot and reset the four zone paths.
+                            if (Array_Storyboard[0] != null)
+                            {
+                                Array_Storyboard[0].Stop();
+                            }
                             Array_Storyboard[0] = TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard;
                             if (Array_Storyboard[0] != null)
                             {
