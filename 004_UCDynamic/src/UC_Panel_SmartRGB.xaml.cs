@@ -76,11 +76,25 @@ namespace UC_Dynamic
             if (MainData.GetRegKey("LED", "SmartRGB_Mode").IndexOf("Enabled") > -1)
             {
                 CheckBox_Start.IsChecked = true;
+
+                // enable
+                rdbTypeTemp.IsEnabled = true;
+                rdbTypeWeat.IsEnabled = true;
+
+                lblTemp.IsEnabled = true;
+                lblWeat.IsEnabled = true;
+                lblTemp.Foreground = TryFindResource("Cb_forground_default") as System.Windows.Media.SolidColorBrush;
+                lblWeat.Foreground = TryFindResource("Cb_forground_default") as System.Windows.Media.SolidColorBrush;
+                imgTemp.IsEnabled = true;
+                imgWeat.IsEnabled = true;
+
+                imgTemp.Source = selectedRGBType == 1 ? Icon_TypeTempDefault : Icon_TypeTempDown;
+                imgWeat.Source = selectedRGBType == 1 ? Icon_TypeWeatDown : Icon_TypeWeatDefault;
             }
             else
             {                
-                // When the mode is enabled, the type controls keep their enabled state and icons
-                // as they are; only the disabled state is drawn here.
+                // When the mode is enabled, the enabled state and icons are drawn above; the
+                // disabled state is drawn here.
                 CheckBox_Start.IsChecked = false;
 
                 // disable
