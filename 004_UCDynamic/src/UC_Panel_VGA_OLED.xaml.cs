@@ -120,6 +120,7 @@ namespace UC_Dynamic
             if (rdbHardware.IsChecked == true)
             {
                 Thread_ShowHW = new Thread(ThreadStart_ShowHW);
+                Thread_ShowHW.IsBackground = true;
                 Thread_ShowHW.Start();
             }
             else if (rdbDisable.IsChecked == true)
@@ -205,6 +206,7 @@ namespace UC_Dynamic
                 MainData.SetRegKey("LED", "VGA_OLED_Function", "Set", RegistryValueKind.String);
 
                 Thread_ShowHW = new Thread(ThreadStart_ShowHW);
+                Thread_ShowHW.IsBackground = true;
                 Thread_ShowHW.Start();
             }
             else if (rdbDisable.IsChecked == true)
@@ -425,6 +427,7 @@ namespace UC_Dynamic
                     if (Thread_UPLOAD != null) Thread_UPLOAD.Interrupt();
 
                     Thread_UPLOAD = new Thread(ThreadStart_UPLOAD);
+                    Thread_UPLOAD.IsBackground = true;
                     Thread_UPLOAD.Start();
 
                     // The progress panel is created and added only once, then re-initialised on
@@ -470,6 +473,7 @@ namespace UC_Dynamic
                     if (Thread_UPLOAD != null) Thread_UPLOAD.Interrupt();
 
                     Thread_UPLOAD = new Thread(ThreadStart_UPLOAD);
+                    Thread_UPLOAD.IsBackground = true;
                     Thread_UPLOAD.Start();
 
                     if (Panel_Progress == null)
