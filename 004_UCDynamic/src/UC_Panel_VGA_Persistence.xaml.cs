@@ -183,9 +183,14 @@ namespace UC_Dynamic
             ColorPalette.SetColorCallback += ColorChangeCallBack;
 
             // The monitor polls the fan RPM every 2 seconds until Back aborts it; calling
-            // initial() again starts another thread without stopping the earlier one.
+            // initial() again aborts the earlier thread before starting another.
+            if (Thread_Monitor != null)
+            {
+                Thread_Monitor.Abort();
+            }
             ThreadStart_Monitor = new ThreadStart(TimerMonitor);
             Thread_Monitor = new Thread(ThreadStart_Monitor);
+            Thread_Monitor.IsBackground = true;
             Thread_Monitor.Start();
 
             SetAnimation();
