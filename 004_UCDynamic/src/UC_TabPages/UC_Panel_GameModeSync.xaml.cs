@@ -105,11 +105,31 @@ namespace UC_Dynamic.UC_TabPages
                 {
                     case "ComboBox_Style":
                         {
-                            StyleName_Checked2(ComboBox_Style.SelectedIndex);
+                            StyleName_Checked2(ComboIndexToEventIndex(ComboBox_Style.SelectedIndex));
                         }
                         break;
                 }
             }
+        }
+
+        private int ComboIndexToEventIndex(int comboIndex)
+        {
+            for (int i = 0; i < MainData.lightobjEx_list[iCurrentToken].event_count; i++)
+            {
+                if (MainData.lightobjEx_list[iCurrentToken].events.ElementAt(i).Value.eventtype.device)
+                {
+                    continue;
+                }
+
+                if (comboIndex == 0)
+                {
+                    return i;
+                }
+
+                comboIndex--;
+            }
+
+            return -1;
         }
 
         public void SetGameModeStyleZone(int index)
@@ -121,8 +141,8 @@ namespace UC_Dynamic.UC_TabPages
             for (int i = 0; i < MainData.lightobjEx_list[iCurrentToken].event_count; i++)
             {
                 // Device events are left out of the combo box. Its indices therefore match
-                // events.ElementAt(i) only when no device event comes before a listed one, yet
-                // StyleName_Checked2 uses them as event indices.
+                // events.ElementAt(i) only when no device event comes before a listed one, so
+                // ComboIndexToEventIndex maps them back to event indices.
                 if (MainData.lightobjEx_list[iCurrentToken].events.ElementAt(i).Value.eventtype.device)
                 {
                     continue;
@@ -149,8 +169,8 @@ namespace UC_Dynamic.UC_TabPages
             ProfileColorZone.Children.Add(uc);
 
             // Custom colours are added only if they exist, so the zone holds the Default button
-            // plus up to two more. Buttons keep their slot order, and current_profile is used as a
-            // child index.
+            // plus up to two more. Buttons keep their slot order, and the button whose Tag holds
+            // current_profile is checked.
             uc = new UserControl_ProfileColorBTN(this.token, "Color 1", index, 1);
 
             if (uc.bExist)
@@ -175,7 +195,16 @@ namespace UC_Dynamic.UC_TabPages
                 ProfileColorZone.Children.Add(uc);
             }
 
-            (ProfileColorZone.Children[MainData.lightobjEx_list[iCurrentToken].events.ElementAt(index).Value.vfx_infos.current_profile] as UserControl_ProfileColorBTN).StyleName.IsChecked = true;
+            string currentProfile = MainData.lightobjEx_list[iCurrentToken].events.ElementAt(index).Value.vfx_infos.current_profile.ToString();
+            for (int i = 0; i < ProfileColorZone.Children.Count; i++)
+            {
+                UserControl_ProfileColorBTN btn = ProfileColorZone.Children[i] as UserControl_ProfileColorBTN;
+                if (btn.StyleName.Tag.ToString().Split(new char[] { ',' })[1] == currentProfile)
+                {
+                    btn.StyleName.IsChecked = true;
+                    break;
+                }
+            }
         }
 
         /// <summary>
@@ -216,13 +245,12 @@ namespace UC_Dynamic.UC_TabPages
         {
             int colorZoneIndex = -1;
 
-            // Expects all three colour buttons to be present; with fewer children, Children[i]
-            // throws.
-            for(int i = 0; i < 3; i++)
+            // Looks at every colour button present and takes the profile slot from its Tag.
+            for(int i = 0; i < ProfileColorZone.Children.Count; i++)
             {
                 if((ProfileColorZone.Children[i] as UserControl_ProfileColorBTN).StyleName.IsChecked == true)
                 {
-					colorZoneIndex = i;
+					colorZoneIndex = Convert.ToInt32((ProfileColorZone.Children[i] as UserControl_ProfileColorBTN).StyleName.Tag.ToString().Split(new char[] { ',' })[1]);
                     break;
                 }
             }
