@@ -197,6 +197,7 @@ namespace UC_Dynamic
                 MainData.SetRegKey("LED", "OLED_Function", "Set", Microsoft.Win32.RegistryValueKind.String);
 
                 Thread_ShowHW = new Thread(ThreadStart_ShowHW);
+                Thread_ShowHW.IsBackground = true;
                 Thread_ShowHW.Start();
 
 
@@ -401,6 +402,7 @@ namespace UC_Dynamic
                     }
 
                     Thread_UPLOAD = new Thread(ThreadStart_UPLOAD);
+                    Thread_UPLOAD.IsBackground = true;
                     Thread_UPLOAD.Start();
 
                     if (Panel_Progress == null)
