@@ -68,10 +68,12 @@ namespace UC_Dynamic
                 // at the top-left corner.
                 if ((In_Left == 0) && (In_Top == 0))
                 {
-                    if ((!double.IsNaN(In_Window.ActualWidth)) && (!double.IsNaN(In_Window.ActualHeight)))
+                    Double Center_Width = (In_Window.ActualWidth > 0) ? In_Window.ActualWidth : In_Window.Width;
+                    Double Center_Height = (In_Window.ActualHeight > 0) ? In_Window.ActualHeight : In_Window.Height;
+                    if ((!double.IsNaN(Center_Width)) && (!double.IsNaN(Center_Height)))
                     {
-                        In_Window.Left = (System.Windows.SystemParameters.WorkArea.Width - In_Window.ActualWidth) / 2;
-                        In_Window.Top = (System.Windows.SystemParameters.WorkArea.Height - In_Window.ActualHeight) / 2;
+                        In_Window.Left = (System.Windows.SystemParameters.WorkArea.Width - Center_Width) / 2;
+                        In_Window.Top = (System.Windows.SystemParameters.WorkArea.Height - Center_Height) / 2;
                     }
                 }
                 else
