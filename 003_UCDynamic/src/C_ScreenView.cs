@@ -60,13 +60,16 @@ namespace UC_Dynamic
             {
                 In_Window.WindowStartupLocation = WindowStartupLocation.Manual;
                 // Passing (0, 0) means "center in the work area" rather than the top-left corner.
-                // Centering uses the already measured ActualWidth and ActualHeight.
+                // Centering uses ActualWidth and ActualHeight once measured, and the requested
+                // Width and Height before that (the actual size is 0 until layout).
                 if (In_Left == 0 && In_Top == 0)
                 {
-                    if (double.IsNaN(In_Window.ActualWidth) == false && double.IsNaN(In_Window.ActualHeight) == false)
+                    double TargetWidth = In_Window.ActualWidth > 0 ? In_Window.ActualWidth : In_Window.Width;
+                    double TargetHeight = In_Window.ActualHeight > 0 ? In_Window.ActualHeight : In_Window.Height;
+                    if (double.IsNaN(TargetWidth) == false && double.IsNaN(TargetHeight) == false)
                     {
-                        In_Window.Left = (SystemParameters.WorkArea.Width - In_Window.ActualWidth) / 2;
-                        In_Window.Top = (SystemParameters.WorkArea.Height - In_Window.ActualHeight) / 2;
+                        In_Window.Left = (SystemParameters.WorkArea.Width - TargetWidth) / 2;
+                        In_Window.Top = (SystemParameters.WorkArea.Height - TargetHeight) / 2;
                     }
                 }
                 else
