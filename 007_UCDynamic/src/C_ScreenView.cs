@@ -51,10 +51,14 @@ namespace UC_Dynamic
                 // (0, 0) means "center in the work area" rather than a real corner position.
                 if (In_Left == 0 && In_Top == 0)
                 {
-                    if (!In_Window.ActualWidth.Equals(double.NaN) && !In_Window.ActualHeight.Equals(double.NaN))
+                    // ActualWidth and ActualHeight are 0 until layout, so the requested Width and
+                    // Height are used before the window is measured.
+                    double TargetWidth = In_Window.ActualWidth > 0 ? In_Window.ActualWidth : In_Window.Width;
+                    double TargetHeight = In_Window.ActualHeight > 0 ? In_Window.ActualHeight : In_Window.Height;
+                    if (!TargetWidth.Equals(double.NaN) && !TargetHeight.Equals(double.NaN))
                     {
-                        In_Window.Left = (SystemParameters.WorkArea.Width - In_Window.ActualWidth) / 2;
-                        In_Window.Top = (SystemParameters.WorkArea.Height - In_Window.ActualHeight) / 2;
+                        In_Window.Left = (SystemParameters.WorkArea.Width - TargetWidth) / 2;
+                        In_Window.Top = (SystemParameters.WorkArea.Height - TargetHeight) / 2;
                     }
                 }
                 else
