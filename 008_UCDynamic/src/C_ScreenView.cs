@@ -66,11 +66,14 @@ public static class C_ScreenView
          // placing at the corner.
          if (In_Left == 0 && In_Top == 0)
          {
-            if (!double.IsNaN(In_Window.ActualWidth) && !double.IsNaN(In_Window.ActualHeight))
+            // ActualWidth and ActualHeight are 0 until layout, so the requested Width and Height
+            // are used before the window is measured.
+            double W = In_Window.ActualWidth > 0 ? In_Window.ActualWidth : In_Window.Width;
+            double H = In_Window.ActualHeight > 0 ? In_Window.ActualHeight : In_Window.Height;
+            if (!double.IsNaN(W) && !double.IsNaN(H))
             {
-               // Centring uses ActualWidth, so it needs the window already laid out.
-               In_Window.Left = (SystemParameters.WorkArea.Width - In_Window.ActualWidth) / 2;
-               In_Window.Top = (SystemParameters.WorkArea.Height - In_Window.ActualHeight) / 2;
+               In_Window.Left = (SystemParameters.WorkArea.Width - W) / 2;
+               In_Window.Top = (SystemParameters.WorkArea.Height - H) / 2;
             }
          }
          else
