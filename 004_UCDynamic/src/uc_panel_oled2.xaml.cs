@@ -225,6 +225,7 @@ namespace UC_Dynamic
             MainData.SetRegKey("LED", "OLED_Function", "Set", RegistryValueKind.String);
 
             Thread_ShowHW = new Thread(ThreadStart_ShowHW);
+            Thread_ShowHW.IsBackground = true;
             Thread_ShowHW.Start();
         }
         private delegate void Show_HW();
@@ -384,6 +385,7 @@ namespace UC_Dynamic
                     }
 
                     Thread_UPLOAD = new Thread(ThreadStart_UPLOAD);
+                    Thread_UPLOAD.IsBackground = true;
                     Thread_UPLOAD.Start();
                     // The progress panel is created once and reused. initial() resets it for each
                     // upload.
@@ -588,6 +590,7 @@ namespace UC_Dynamic
             MainData.SetRegKey("LED", "OLED_Function", "Set", RegistryValueKind.String);
 
             Thread_ShowHW = new Thread(ThreadStart_ShowHW);
+            Thread_ShowHW.IsBackground = true;
             Thread_ShowHW.Start();
         }
 
