@@ -164,10 +164,10 @@ namespace UC_Dynamic
                     UIndex = MainData.VerifySupportDevice(0, ID);
                     if (UIndex > -1)
                     {
-                        // The new item is always appended last. Count - 1 used for the button tag
-                        // below relies on that, as long as nothing else changes the list before
-                        // the dispatched action runs.
+                        // The new item is always appended last. Its position is taken here for
+                        // the button tag below, before the dispatched action runs.
                         MainData.List_PartItem.Add(MainData.GetPartItemByID(UIndex));
+                        int iPartIndex = MainData.List_PartItem.Count - 1;
                         iUSB_Flag = 1;
                         // BeginInvoke queues this work and returns at once. When the work is
                         // rejected below, it calls VerifySupportDevice(1, ID) on an entry that was
@@ -865,9 +865,9 @@ namespace UC_Dynamic
                             }
                             if (bShow)
                             {
-                                // The button tag is "ID|index|1", and the index assumes the new
-                                // item is last. For example, a third device gives "VID_..|2|1".
-                                ModifyButtonArray(0, ID + "|" + (MainData.List_PartItem.Count - 1).ToString() + "|1", image);
+                                // The button tag is "ID|index|1", with the index the new item
+                                // got when added. For example, a third device gives "VID_..|2|1".
+                                ModifyButtonArray(0, ID + "|" + iPartIndex.ToString() + "|1", image);
                                 IconCount++;
                                 ChangeZone(IconCount, StackButtonArray);
                                 // When this is the first icon, the main canvas replaces the
