@@ -36,6 +36,7 @@ namespace UC_Dynamic
 
             ThreadStart_UPLOAD = new ThreadStart(TimerUpload);
             Thread_UPLOAD = new Thread(ThreadStart_UPLOAD);
+            Thread_UPLOAD.IsBackground = true;
             Thread_UPLOAD.Start();
         }
 
