@@ -119,7 +119,7 @@ namespace UC_Dynamic.Animation_MB
                     CheckedCallback();
                     break;
                 case "JCORSAIR":
-                    if (MainData.iCheckedCallBackIndex <= 4)
+                    if (MainData.iCheckedCallBackIndex <= 4 || MainData.iCheckedCallBackIndex > 7)
                     {
                         MainData.iCheckedCallBackIndex = 4;
                         CheckedCallback();
@@ -411,6 +411,7 @@ namespace UC_Dynamic.Animation_MB
 
                     // The whole-board storyboard goes only into slot 0 and is looked up by the
                     // bare style name. Per-zone storyboards use the name with an "_<area>" suffix.
+                    if (Array_Storyboard[0] != null) Array_Storyboard[0].Stop();
                     Array_Storyboard[0] = TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard;
                     if (Array_Storyboard[0] != null) Array_Storyboard[0].Begin();
                 }
