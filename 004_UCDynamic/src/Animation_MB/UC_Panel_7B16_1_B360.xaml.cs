@@ -159,10 +159,10 @@ namespace UC_Dynamic.Animation_MB
                     break;
 
                 case "JCORSAIR_STRIP":
-                    // An index above 8 is left in place, and no callback is made. This happens
-                    // when a call to SetCheckedStyle with an index from 9 to 11 checks this radio,
+                    // An index from 9 to 11 is left in place, and no callback is made. This happens
+                    // when a call to SetCheckedStyle with such an index checks this radio,
                     // so the checked event does not overwrite that index or call back again.
-                    if (MainData.iCheckedCallBackIndex > 8)
+                    if (MainData.iCheckedCallBackIndex > 8 && MainData.iCheckedCallBackIndex <= 11)
                         break;
 
                     MainData.iCheckedCallBackIndex = 8;
@@ -525,6 +525,8 @@ namespace UC_Dynamic.Animation_MB
                         // after the effect, kept in slot 0. The flag is set so the next call
                         // resets every area.
                         Animations = true;
+                        if (Array_Storyboard[0] != null)
+                            Array_Storyboard[0].Stop();
                         Array_Storyboard[0] = TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard;
                         if (Array_Storyboard[0] != null)
                             Array_Storyboard[0].Begin();
