@@ -113,7 +113,7 @@ namespace UC_Dynamic.Animation_MB
 				CheckedCallback();
 				break;
 			case "JCORSAIR":
-				if (MainData.iCheckedCallBackIndex <= 4)
+				if (MainData.iCheckedCallBackIndex <= 4 || MainData.iCheckedCallBackIndex > 7)
 				{
 					MainData.iCheckedCallBackIndex = 4;
 					CheckedCallback();
@@ -349,6 +349,10 @@ namespace UC_Dynamic.Animation_MB
 					{
 						Animations = true;
 						Animation.Visibility = Visibility.Visible;
+						if (Array_Storyboard[0] != null)
+						{
+							Array_Storyboard[0].Stop();
+						}
 						Array_Storyboard[0] = (TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard);
 						if (Array_Storyboard[0] != null)
 						{
