@@ -145,9 +145,9 @@ namespace UC_Dynamic.Animation_MB {
                     break;
 
                 case "JCORSAIR_STRIP":
-                    // JCORSAIR_STRIP only reports when the stored index is 6 or lower. If a higher
-                    // index (7 to 9) is already stored, it is kept and the host is not called.
-                    if (MainData.iCheckedCallBackIndex <= 6)
+                    // JCORSAIR_STRIP reports unless the stored index is 7 to 9. Such an index is
+                    // kept and the host is not called.
+                    if (MainData.iCheckedCallBackIndex <= 6 || MainData.iCheckedCallBackIndex > 9)
                     {
                         MainData.iCheckedCallBackIndex = 6;
                         this.CheckedCallback.Invoke();
