@@ -68,7 +68,7 @@ namespace UC_Dynamic.Animation_MB
 				MainData.iCheckedCallBackIndex = 5;
 				break;
 			case "JCORSAIR":
-				if (MainData.iCheckedCallBackIndex <= 5)
+				if (MainData.iCheckedCallBackIndex <= 5 || MainData.iCheckedCallBackIndex > 8)
 				{
 					MainData.iCheckedCallBackIndex = 5;
 					this.CheckedCallback();
