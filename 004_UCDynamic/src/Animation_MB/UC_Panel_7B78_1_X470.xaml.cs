@@ -47,8 +47,8 @@ namespace UC_Dynamic.Animation_MB
             listRadio.Add(JRAINBOW);
             listRadio.Add(JCORSAIR_STRIP);
 
-            // Each button's Tag holds its list position as text. The enter, leave and checked
-            // handlers parse it back to the zone index, so the Tag must stay numeric.
+            // Each button's Tag holds its list position as text. The enter and leave handlers
+            // parse it back to the zone index, so the Tag must stay numeric.
             for (int i = 0; i < listRadio.Count; ++i)
             {
                 listRadio[i].Tag = i.ToString();
@@ -65,8 +65,6 @@ namespace UC_Dynamic.Animation_MB
         /// </summary>
         private void UC_Panel_7B78_1_X470_Checked(object sender, RoutedEventArgs e)
         {
-            MainData.iCheckedCallBackIndex = Convert.ToInt32((sender as RadioButton).Tag);
-
             switch((sender as RadioButton).Name)
             {
                 case "IOCover":
@@ -106,7 +104,7 @@ namespace UC_Dynamic.Animation_MB
                     CheckedCallback();
                     break;
                 case "JCORSAIR_STRIP":
-                    if (MainData.iCheckedCallBackIndex > 9)
+                    if (MainData.iCheckedCallBackIndex > 9 && MainData.iCheckedCallBackIndex <= 12)
                         break;
                     MainData.iCheckedCallBackIndex = 9;
                     CheckedCallback();
