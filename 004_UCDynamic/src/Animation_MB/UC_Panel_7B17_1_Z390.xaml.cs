@@ -426,6 +426,10 @@ namespace UC_Dynamic.Animation_MB
                     // reset the Paths before showing anything else.
                     Animations = true;
                     this.Animation.Visibility = System.Windows.Visibility.Visible;
+                    if (Array_Storyboard[0] != null)
+                    {
+                        Array_Storyboard[0].Stop();
+                    }
                     Array_Storyboard[0] = TryFindResource(ItemStylesName[In_StyleIndex]) as System.Windows.Media.Animation.Storyboard;
                     if (Array_Storyboard[0] != null)
                     {
