@@ -422,6 +422,8 @@ namespace UC_Dynamic.Animation_MB
                     // Marks that a single storyboard in slot 0 now drives the board, so the next
                     // style change knows to reset every zone first.
                     Animations = true;
+                    if (Array_Storyboard[0] != null)
+                    { Array_Storyboard[0].Stop(); }
                     Array_Storyboard[0] = TryFindResource(ItemStylesName[In_StyleIndex]) as Storyboard;
                     if (Array_Storyboard[0] != null)
                     { Array_Storyboard[0].Begin(); }
