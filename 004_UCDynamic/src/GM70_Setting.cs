@@ -16,7 +16,7 @@ namespace UC_Dynamic
         internal RGB[] Leds = new RGB[GM70.C_MAX_RGB_LEDS];
         internal RGB LedAll = new RGB(255, 0x0, 0x0);
         /// <summary>
-        /// 0xbf is 191 bytes. writeBIN writes the literal 191, so the two must change together.
+        /// 0xbf is 191 bytes.
         /// </summary>
         public const int ProfileData_Size = 0xbf;
         public byte[] ProfileData = new byte[ProfileData_Size];
@@ -53,7 +53,7 @@ namespace UC_Dynamic
             // throws DirectoryNotFoundException.
             using (Stream stream = File.Open(szPath_ProfileName, FileMode.Create))
             {
-                stream.Write(ProfileData, 0, 191);
+                stream.Write(ProfileData, 0, ProfileData_Size);
             }
         }
 
