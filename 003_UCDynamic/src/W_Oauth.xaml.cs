@@ -87,12 +87,12 @@ namespace UC_Dynamic
         {
             switch (msg)
             {
-                case 0x0112: // WM_SYSCOMMAND
+                case Class_Login.WM_SYSCOMMAND:
                     // Windows uses the low four bits of a system command internally, so they are
                     // masked off before comparing. Marking 0xF100 (SC_KEYMENU) as handled blocks
                     // the window menu opened from the keyboard.
                     int command = LOWORD(wParam.ToInt32()) & 0xFFF0;
-                    handled = command == 0xF100;
+                    handled = command == Class_Login.SC_KEYMENU;
                     break;
                 default:
                     break;

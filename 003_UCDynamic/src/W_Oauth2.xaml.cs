@@ -77,12 +77,12 @@ namespace UC_Dynamic
             {
                 // The low four bits of the SC_ value are used internally by Windows, so they are
                 // masked off before comparing.
-                case 0x0112: // WM_SYSCOMMAND
+                case Class_Login.WM_SYSCOMMAND:
                     int command = LOWORD(wParam.ToInt32()) & 0xfff0;
 
                     // 0xF100 is SC_KEYMENU. Marking it handled suppresses the Alt/F10 system menu,
                     // which this borderless window does not have.
-                    handled = (command == 0xf100);
+                    handled = (command == Class_Login.SC_KEYMENU);
                     break;
                 default:
                     break;

@@ -69,11 +69,11 @@ namespace UC_Dynamic
         {
             switch (msg)
             {
-                case 0x0112: // WM_SYSCOMMAND
+                case Class_Login.WM_SYSCOMMAND:
                     int command = LOWORD(wParam.ToInt32()) & 0xfff0;
 
                     // 0xF100 is SC_KEYMENU. Handling it blocks the Alt/F10 system menu.
-                    handled = (command == 0xf100);
+                    handled = (command == Class_Login.SC_KEYMENU);
                     break;
                 default:
                     break;
