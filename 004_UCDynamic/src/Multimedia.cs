@@ -9,7 +9,7 @@ namespace UC_Dynamic
 {
     public static partial class Multimedia
     {
-        //M353 Start New keymapping for GK50 LP
+        //Start New keymapping for GK50 LP
         /// <summary>
         /// 用於JP keymapping列表包裝.
         /// </summary>
@@ -176,7 +176,7 @@ namespace UC_Dynamic
             }
             return CustString;
         }
-        //M353 End
+        //End New keymapping for GK50 LP
 
         /// <summary>
         /// Load RAM section part software value and general window value from near profile
