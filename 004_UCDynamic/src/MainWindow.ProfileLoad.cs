@@ -20,7 +20,7 @@ namespace UC_Dynamic {
         /// effect lists and colours are reloaded.
         /// </summary>
         public void LoadProfile(string filename, bool bProfile = true) {
-            Class_INI class2 = new Class_INI(filename);
+            Class_INI ini = new Class_INI(filename);
             if (bProfile) {
                 // Four palette blocks, each stored as an { R, G, B } triple under keys Block0_R to
                 // Block3_B.
@@ -33,16 +33,16 @@ namespace UC_Dynamic {
                     // Each channel is read only when its key is present, so a missing key leaves
                     // the channel at 0. A present but non-numeric or out-of-range value (above
                     // 255) makes Convert.ToByte throw.
-                    if (class2.IniReadValue("ColorPalette", "Block" + i.ToString() + "_R", "") != "") {
-                        R = Convert.ToByte(class2.IniReadValue("ColorPalette", "Block" + i.ToString() + "_R", "0"));
+                    if (ini.IniReadValue("ColorPalette", "Block" + i.ToString() + "_R", "") != "") {
+                        R = Convert.ToByte(ini.IniReadValue("ColorPalette", "Block" + i.ToString() + "_R", "0"));
                     }
 
-                    if (class2.IniReadValue("ColorPalette", "Block" + i.ToString() + "_G", "") != "") {
-                        G = Convert.ToByte(class2.IniReadValue("ColorPalette", "Block" + i.ToString() + "_G", "0"));
+                    if (ini.IniReadValue("ColorPalette", "Block" + i.ToString() + "_G", "") != "") {
+                        G = Convert.ToByte(ini.IniReadValue("ColorPalette", "Block" + i.ToString() + "_G", "0"));
                     }
 
-                    if (class2.IniReadValue("ColorPalette", "Block" + i.ToString() + "_B", "") != "") {
-                        B = Convert.ToByte(class2.IniReadValue("ColorPalette", "Block" + i.ToString() + "_B", "0"));
+                    if (ini.IniReadValue("ColorPalette", "Block" + i.ToString() + "_B", "") != "") {
+                        B = Convert.ToByte(ini.IniReadValue("ColorPalette", "Block" + i.ToString() + "_B", "0"));
                     }
 
                     Color[i] = new byte[] { R, G, B };
@@ -55,16 +55,16 @@ namespace UC_Dynamic {
                     byte R = 0;
                     byte G = 0;
                     byte B = 0;
-                    if (class2.IniReadValue("ColorPalette", "Current_R", "") != "") {
-                        R = Convert.ToByte(class2.IniReadValue("ColorPalette", "Current_R", "0"));
+                    if (ini.IniReadValue("ColorPalette", "Current_R", "") != "") {
+                        R = Convert.ToByte(ini.IniReadValue("ColorPalette", "Current_R", "0"));
                     }
 
-                    if (class2.IniReadValue("ColorPalette", "Current_G", "") != "") {
-                        G = Convert.ToByte(class2.IniReadValue("ColorPalette", "Current_G", "0"));
+                    if (ini.IniReadValue("ColorPalette", "Current_G", "") != "") {
+                        G = Convert.ToByte(ini.IniReadValue("ColorPalette", "Current_G", "0"));
                     }
 
-                    if (class2.IniReadValue("ColorPalette", "Current_B", "") != "") {
-                        B = Convert.ToByte(class2.IniReadValue("ColorPalette", "Current_B", "0"));
+                    if (ini.IniReadValue("ColorPalette", "Current_B", "") != "") {
+                        B = Convert.ToByte(ini.IniReadValue("ColorPalette", "Current_B", "0"));
                     }
 
                     byte_Current = new byte[] { R, G, B };
@@ -81,8 +81,8 @@ namespace UC_Dynamic {
             string string3 = "";
             // The value is a comma-separated list of component references. Each entry is turned
             // into an index into MainData.List_PartItem.
-            if (class2.IniReadValue("list_Off", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_Off", "ListString", "");
+            if (ini.IniReadValue("list_Off", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_Off", "ListString", "");
             }
 
             // Cleared even when the profile has no entry, so a profile without this section leaves
@@ -173,8 +173,8 @@ namespace UC_Dynamic {
 
             // The sections below follow the same entry format and matching rules as list_Off.
             string3 = "";
-            if (class2.IniReadValue("list_NoAnimation", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_NoAnimation", "ListString", "");
+            if (ini.IniReadValue("list_NoAnimation", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_NoAnimation", "ListString", "");
             }
 
             this.list_NoAnimation.Clear();
@@ -240,24 +240,24 @@ namespace UC_Dynamic {
 
             // Each colour channel is overwritten only when its key exists. Otherwise the value
             // already held, from an earlier profile or the field's initial value, stays in effect.
-            if (class2.IniReadValue("list_NoAnimation", "ColorR", "") != "") {
-                this.NoAnimation_R = Convert.ToByte(class2.IniReadValue("list_NoAnimation", "ColorR", "255"));
+            if (ini.IniReadValue("list_NoAnimation", "ColorR", "") != "") {
+                this.NoAnimation_R = Convert.ToByte(ini.IniReadValue("list_NoAnimation", "ColorR", "255"));
             }
 
-            if (class2.IniReadValue("list_NoAnimation", "ColorG", "") != "") {
-                this.NoAnimation_G = Convert.ToByte(class2.IniReadValue("list_NoAnimation", "ColorG", "0"));
+            if (ini.IniReadValue("list_NoAnimation", "ColorG", "") != "") {
+                this.NoAnimation_G = Convert.ToByte(ini.IniReadValue("list_NoAnimation", "ColorG", "0"));
             }
 
-            if (class2.IniReadValue("list_NoAnimation", "ColorB", "") != "") {
-                this.NoAnimation_B = Convert.ToByte(class2.IniReadValue("list_NoAnimation", "ColorB", "0"));
+            if (ini.IniReadValue("list_NoAnimation", "ColorB", "") != "") {
+                this.NoAnimation_B = Convert.ToByte(ini.IniReadValue("list_NoAnimation", "ColorB", "0"));
             }
 
 
 
 
             string3 = "";
-            if (class2.IniReadValue("list_Breathing", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_Breathing", "ListString", "");
+            if (ini.IniReadValue("list_Breathing", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_Breathing", "ListString", "");
             }
 
             this.list_Breathing.Clear();
@@ -321,23 +321,23 @@ namespace UC_Dynamic {
                 }
             }
 
-            if (class2.IniReadValue("list_Breathing", "ColorR", "") != "") {
-                this.Breathing_R = Convert.ToByte(class2.IniReadValue("list_Breathing", "ColorR", "255"));
+            if (ini.IniReadValue("list_Breathing", "ColorR", "") != "") {
+                this.Breathing_R = Convert.ToByte(ini.IniReadValue("list_Breathing", "ColorR", "255"));
             }
 
-            if (class2.IniReadValue("list_Breathing", "ColorG", "") != "") {
-                this.Breathing_G = Convert.ToByte(class2.IniReadValue("list_Breathing", "ColorG", "0"));
+            if (ini.IniReadValue("list_Breathing", "ColorG", "") != "") {
+                this.Breathing_G = Convert.ToByte(ini.IniReadValue("list_Breathing", "ColorG", "0"));
             }
 
-            if (class2.IniReadValue("list_Breathing", "ColorB", "") != "") {
-                this.Breathing_B = Convert.ToByte(class2.IniReadValue("list_Breathing", "ColorB", "0"));
+            if (ini.IniReadValue("list_Breathing", "ColorB", "") != "") {
+                this.Breathing_B = Convert.ToByte(ini.IniReadValue("list_Breathing", "ColorB", "0"));
             }
 
 
 
             string3 = "";
-            if (class2.IniReadValue("list_Flashing", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_Flashing", "ListString", "");
+            if (ini.IniReadValue("list_Flashing", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_Flashing", "ListString", "");
             }
 
             this.list_Flashing.Clear();
@@ -401,16 +401,16 @@ namespace UC_Dynamic {
                 }
             }
 
-            if (class2.IniReadValue("list_Flashing", "ColorR", "") != "") {
-                this.Flashing_R = Convert.ToByte(class2.IniReadValue("list_Flashing", "ColorR", "255"));
+            if (ini.IniReadValue("list_Flashing", "ColorR", "") != "") {
+                this.Flashing_R = Convert.ToByte(ini.IniReadValue("list_Flashing", "ColorR", "255"));
             }
 
-            if (class2.IniReadValue("list_Flashing", "ColorG", "") != "") {
-                this.Flashing_G = Convert.ToByte(class2.IniReadValue("list_Flashing", "ColorG", "0"));
+            if (ini.IniReadValue("list_Flashing", "ColorG", "") != "") {
+                this.Flashing_G = Convert.ToByte(ini.IniReadValue("list_Flashing", "ColorG", "0"));
             }
 
-            if (class2.IniReadValue("list_Flashing", "ColorB", "") != "") {
-                this.Flashing_B = Convert.ToByte(class2.IniReadValue("list_Flashing", "ColorB", "0"));
+            if (ini.IniReadValue("list_Flashing", "ColorB", "") != "") {
+                this.Flashing_B = Convert.ToByte(ini.IniReadValue("list_Flashing", "ColorB", "0"));
             }
 
 
@@ -421,8 +421,8 @@ namespace UC_Dynamic {
 
 
             string3 = "";
-            if (class2.IniReadValue("list_Marquee", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_Marquee", "ListString", "");
+            if (ini.IniReadValue("list_Marquee", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_Marquee", "ListString", "");
             }
 
             this.list_Marquee.Clear();
@@ -486,16 +486,16 @@ namespace UC_Dynamic {
                 }
             }
 
-            if (class2.IniReadValue("list_Marquee", "ColorR", "") != "") {
-                this.Marquee_R = Convert.ToByte(class2.IniReadValue("list_Marquee", "ColorR", "255"));
+            if (ini.IniReadValue("list_Marquee", "ColorR", "") != "") {
+                this.Marquee_R = Convert.ToByte(ini.IniReadValue("list_Marquee", "ColorR", "255"));
             }
 
-            if (class2.IniReadValue("list_Marquee", "ColorG", "") != "") {
-                this.Marquee_G = Convert.ToByte(class2.IniReadValue("list_Marquee", "ColorG", "0"));
+            if (ini.IniReadValue("list_Marquee", "ColorG", "") != "") {
+                this.Marquee_G = Convert.ToByte(ini.IniReadValue("list_Marquee", "ColorG", "0"));
             }
 
-            if (class2.IniReadValue("list_Marquee", "ColorB", "") != "") {
-                this.Marquee_B = Convert.ToByte(class2.IniReadValue("list_Marquee", "ColorB", "0"));
+            if (ini.IniReadValue("list_Marquee", "ColorB", "") != "") {
+                this.Marquee_B = Convert.ToByte(ini.IniReadValue("list_Marquee", "ColorB", "0"));
             }
 
 
@@ -504,8 +504,8 @@ namespace UC_Dynamic {
 
             // This section reads no colour keys, only the component list.
             string3 = "";
-            if (class2.IniReadValue("list_Rainbow", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_Rainbow", "ListString", "");
+            if (ini.IniReadValue("list_Rainbow", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_Rainbow", "ListString", "");
             }
 
             this.list_Rainbow.Clear();
@@ -575,8 +575,8 @@ namespace UC_Dynamic {
 
             // This section reads no colour keys, only the component list.
             string3 = "";
-            if (class2.IniReadValue("list_ColorShift", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_ColorShift", "ListString", "");
+            if (ini.IniReadValue("list_ColorShift", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_ColorShift", "ListString", "");
             }
 
             this.list_ColorShift.Clear();
@@ -645,8 +645,8 @@ namespace UC_Dynamic {
 
             // This section reads no colour keys, only the component list.
             string3 = "";
-            if (class2.IniReadValue("list_Lapped", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_Lapped", "ListString", "");
+            if (ini.IniReadValue("list_Lapped", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_Lapped", "ListString", "");
             }
 
             this.list_Lapped.Clear();
@@ -714,8 +714,8 @@ namespace UC_Dynamic {
 
             // This section reads no colour keys, only the component list.
             string3 = "";
-            if (class2.IniReadValue("list_Sequence", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_Sequence", "ListString", "");
+            if (ini.IniReadValue("list_Sequence", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_Sequence", "ListString", "");
             }
 
             this.list_Sequence.Clear();
@@ -781,8 +781,8 @@ namespace UC_Dynamic {
 
 
             string3 = "";
-            if (class2.IniReadValue("list_Music", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_Music", "ListString", "");
+            if (ini.IniReadValue("list_Music", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_Music", "ListString", "");
             }
 
             this.list_Music.Clear();
@@ -846,16 +846,16 @@ namespace UC_Dynamic {
                 }
             }
 
-            if (class2.IniReadValue("list_Music", "ColorR", "") != "") {
-                this.Music_R = Convert.ToByte(class2.IniReadValue("list_Music", "ColorR", "255"));
+            if (ini.IniReadValue("list_Music", "ColorR", "") != "") {
+                this.Music_R = Convert.ToByte(ini.IniReadValue("list_Music", "ColorR", "255"));
             }
 
-            if (class2.IniReadValue("list_Music", "ColorG", "") != "") {
-                this.Music_G = Convert.ToByte(class2.IniReadValue("list_Music", "ColorG", "0"));
+            if (ini.IniReadValue("list_Music", "ColorG", "") != "") {
+                this.Music_G = Convert.ToByte(ini.IniReadValue("list_Music", "ColorG", "0"));
             }
 
-            if (class2.IniReadValue("list_Music", "ColorB", "") != "") {
-                this.Music_B = Convert.ToByte(class2.IniReadValue("list_Music", "ColorB", "0"));
+            if (ini.IniReadValue("list_Music", "ColorB", "") != "") {
+                this.Music_B = Convert.ToByte(ini.IniReadValue("list_Music", "ColorB", "0"));
             }
 
 
@@ -865,8 +865,8 @@ namespace UC_Dynamic {
 
             // This section reads no colour keys, only the component list.
             string3 = "";
-            if (class2.IniReadValue("list_CPUTemp", "ListString", "") != "") {
-                string3 = class2.IniReadValue("list_CPUTemp", "ListString", "");
+            if (ini.IniReadValue("list_CPUTemp", "ListString", "") != "") {
+                string3 = ini.IniReadValue("list_CPUTemp", "ListString", "");
             }
 
             this.list_CPUTemp.Clear();
@@ -933,8 +933,8 @@ namespace UC_Dynamic {
 
             if (bProfile) {
                 // If the key is absent, CurrentStyleIndex keeps its current value.
-                if (class2.IniReadValue("AllSyncStyleIndex", "CurrentStyleIndex", "") != "") {
-                    this.CurrentStyleIndex = Convert.ToInt32(class2.IniReadValue("AllSyncStyleIndex", "CurrentStyleIndex", "1"));
+                if (ini.IniReadValue("AllSyncStyleIndex", "CurrentStyleIndex", "") != "") {
+                    this.CurrentStyleIndex = Convert.ToInt32(ini.IniReadValue("AllSyncStyleIndex", "CurrentStyleIndex", "1"));
                 }
 
                 // IsBtnChangeCombo is set only for the duration of ChangeStyleZone, so code
