@@ -960,7 +960,6 @@ namespace UC_Dynamic {
         /// shared sync thread.
         /// </summary>
         private void ApplyProfile() {
-            int num2 = 0;
             List_SwitchIndex = "";
             // The values held in these lists are positions in MainData.List_PartItem, as produced
             // by LoadProfile.
@@ -999,7 +998,6 @@ namespace UC_Dynamic {
                         }
                     }
                 }
-                num2++;
             }
 
             // Registry and saved data are written only after initialisation. Before that, only the
