@@ -963,12 +963,11 @@ namespace UC_Dynamic {
             List_SwitchIndex = "";
             // The values held in these lists are positions in MainData.List_PartItem, as produced
             // by LoadProfile.
-            foreach (List<int> current in this.list_All) {
-                List<int> current2 = current;
-                for (int i = 0; i < current2.Count; i++) {
+            foreach (List<int> partPositions in this.list_All) {
+                for (int i = 0; i < partPositions.Count; i++) {
                     // If one "M0" item is in any list, every "M0" item is switched off together.
                     // This step runs again for each "M0" entry found.
-                    if (MainData.List_PartItem[current2[i]].ItemType.IndexOf("M0") > -1) {
+                    if (MainData.List_PartItem[partPositions[i]].ItemType.IndexOf("M0") > -1) {
                         foreach (PartItem current3 in MainData.List_PartItem) {
                             if (current3.ItemType.IndexOf("M0") > -1) {
                                 current3.LEDEffect = false;
@@ -976,25 +975,25 @@ namespace UC_Dynamic {
                             }
                         }
                     } else {
-                        if (MainData.List_PartItem[current2[i]].ItemType.IndexOf("V0") > -1) {
-                            MainData.List_PartItem[current2[i]].LEDEffect = false;
-                            List_SwitchIndex += MainData.List_PartItem[current2[i]].Index.ToString() + ",";
+                        if (MainData.List_PartItem[partPositions[i]].ItemType.IndexOf("V0") > -1) {
+                            MainData.List_PartItem[partPositions[i]].LEDEffect = false;
+                            List_SwitchIndex += MainData.List_PartItem[partPositions[i]].Index.ToString() + ",";
                             // A "V0" item with several DeviceName entries is followed in
                             // List_PartItem by the items for those devices. They are reached by
                             // offsets 1 to DeviceName.Count from the item's position and are
                             // switched off as well. The parent's Index is appended once for each
                             // of them.
-                            if (MainData.List_PartItem[current2[i]].DeviceName.Count > 1) {
+                            if (MainData.List_PartItem[partPositions[i]].DeviceName.Count > 1) {
                                 int num3 = 1;
-                                while (num3 <= MainData.List_PartItem[current2[i]].DeviceName.Count) {
-                                    MainData.List_PartItem[current2[i] + num3].LEDEffect = false;
-                                    List_SwitchIndex += MainData.List_PartItem[current2[i]].Index.ToString() + ",";
+                                while (num3 <= MainData.List_PartItem[partPositions[i]].DeviceName.Count) {
+                                    MainData.List_PartItem[partPositions[i] + num3].LEDEffect = false;
+                                    List_SwitchIndex += MainData.List_PartItem[partPositions[i]].Index.ToString() + ",";
                                     num3++;
                                 }
                             }
                         } else {
-                            MainData.List_PartItem[current2[i]].LEDEffect = false;
-                            List_SwitchIndex += MainData.List_PartItem[current2[i]].Index.ToString() + ",";
+                            MainData.List_PartItem[partPositions[i]].LEDEffect = false;
+                            List_SwitchIndex += MainData.List_PartItem[partPositions[i]].Index.ToString() + ",";
                         }
                     }
                 }
