@@ -968,10 +968,10 @@ namespace UC_Dynamic {
                     // If one "M0" item is in any list, every "M0" item is switched off together.
                     // This step runs again for each "M0" entry found.
                     if (MainData.List_PartItem[partPositions[i]].ItemType.IndexOf("M0") > -1) {
-                        foreach (PartItem current3 in MainData.List_PartItem) {
-                            if (current3.ItemType.IndexOf("M0") > -1) {
-                                current3.LEDEffect = false;
-                                List_SwitchIndex += current3.Index.ToString() + ",";
+                        foreach (PartItem part in MainData.List_PartItem) {
+                            if (part.ItemType.IndexOf("M0") > -1) {
+                                part.LEDEffect = false;
+                                List_SwitchIndex += part.Index.ToString() + ",";
                             }
                         }
                     } else {
@@ -984,11 +984,11 @@ namespace UC_Dynamic {
                             // switched off as well. The parent's Index is appended once for each
                             // of them.
                             if (MainData.List_PartItem[partPositions[i]].DeviceName.Count > 1) {
-                                int num3 = 1;
-                                while (num3 <= MainData.List_PartItem[partPositions[i]].DeviceName.Count) {
-                                    MainData.List_PartItem[partPositions[i] + num3].LEDEffect = false;
+                                int offset = 1;
+                                while (offset <= MainData.List_PartItem[partPositions[i]].DeviceName.Count) {
+                                    MainData.List_PartItem[partPositions[i] + offset].LEDEffect = false;
                                     List_SwitchIndex += MainData.List_PartItem[partPositions[i]].Index.ToString() + ",";
-                                    num3++;
+                                    offset++;
                                 }
                             }
                         } else {
