@@ -265,16 +265,16 @@ namespace UC_Dynamic
 						}
 						else
 						{
-							bool flag = true;
+							bool paletteEnabled = true;
 							for (int i = 0; i < MainData.List_PartItem[0].Filter_Style.Count; i++)
 							{
 								if (MainData.List_PartItem[0].Filter_Style[i] == MainData.List_PartItem[0].StyleID[this.CurrentStyleIndex])
 								{
-									flag = false;
+									paletteEnabled = false;
 									break;
 								}
 							}
-							this.ColorPaletteEnable(flag);
+							this.ColorPaletteEnable(paletteEnabled);
 						}
 						this.CheckSupportSpeedBright();
 						this.CheckSupportDirection();
@@ -342,16 +342,16 @@ namespace UC_Dynamic
 					}
 					else
 					{
-						bool flag2 = true;
+						bool paletteEnabled = true;
 						for (int j = 0; j < MainData.List_PartItem[this.CurrentPartIndex].Filter_Style.Count; j++)
 						{
 							if (MainData.List_PartItem[this.CurrentPartIndex].Filter_Style[j] == MainData.List_PartItem[this.CurrentPartIndex].StyleID[this.CurrentStyleIndex])
 							{
-								flag2 = false;
+								paletteEnabled = false;
 								break;
 							}
 						}
-						this.ColorPaletteEnable(flag2);
+						this.ColorPaletteEnable(paletteEnabled);
 					}
 					// Each device block below follows one pattern. When the device is synced and
 					// has LED effects, stored values fill the palette, swatch, sliders and

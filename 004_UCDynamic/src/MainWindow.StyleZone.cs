@@ -59,18 +59,18 @@ namespace UC_Dynamic
                         ColorPaletteEnable(false);
                     else
                     {
-                        bool flag = true;
+                        bool paletteEnabled = true;
                         for (int i = 0; i < MainData.List_PartItem[CurrentPartIndex].Filter_Style.Count; i++)
                         {
                             // Compares against the style's ID, not its index. Filter_Style lists
                             // IDs taken from StyleID.
                             if (MainData.List_PartItem[CurrentPartIndex].Filter_Style[i] == MainData.List_PartItem[CurrentPartIndex].StyleID[CurrentStyleIndex])
                             {
-                                flag = false;
+                                paletteEnabled = false;
                                 break;
                             }
                         }
-                        ColorPaletteEnable(flag);
+                        ColorPaletteEnable(paletteEnabled);
                     }
                     // The non-short-circuit & evaluates every operand.
                     // List_PartItem[CurrentPartIndex] is therefore read even when CurrentPartIndex
