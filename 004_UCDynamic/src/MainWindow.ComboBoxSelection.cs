@@ -313,11 +313,10 @@ namespace UC_Dynamic
 						{
 							this.CurrentStyleIndex = 0;
 						}
-						string text = this.listAllSyncStyles[this.CurrentStyleIndex];
-						string text2 = text;
+						string style = this.listAllSyncStyles[this.CurrentStyleIndex];
 						// These all-sync styles generate their own colors, so the palette is
 						// disabled for them. Any other name enables it.
-						if (!(text2 == "Off") && !(text2 == "ColorShift") && !(text2 == "Rainbow") && !(text2 == "Lapped") && !(text2 == "Sequence") && !(text2 == "CPUTemp"))
+						if (!(style == "Off") && !(style == "ColorShift") && !(style == "Rainbow") && !(style == "Lapped") && !(style == "Sequence") && !(style == "CPUTemp"))
 						{
 							this.ColorPaletteEnable(true);
 						}
@@ -1256,16 +1255,15 @@ namespace UC_Dynamic
 					{
 						this.CurrentStyleIndex = 0;
 					}
-					string text3 = this.listAllSyncStyles[this.CurrentStyleIndex];
-					string text4 = text3;
+					string style = this.listAllSyncStyles[this.CurrentStyleIndex];
 					// Styles that make their own colors hide the CPU-temperature color strip and
 					// disable the palette.
-					if (text4 == "Off" || text4 == "ColorShift" || text4 == "Rainbow" || text4 == "Lapped" || text4 == "Sequence")
+					if (style == "Off" || style == "ColorShift" || style == "Rainbow" || style == "Lapped" || style == "Sequence")
 					{
 						this.canCPUTemp_MultiColors.Visibility = Visibility.Collapsed;
 						this.ColorPaletteEnable(false);
 					}
-					else if (text4 == "CPUTemp")
+					else if (style == "CPUTemp")
 					{
 						// The CPU-temperature strip is pulled up by 30 units so it sits in the
 						// palette area.
