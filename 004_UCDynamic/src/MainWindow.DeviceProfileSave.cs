@@ -266,8 +266,8 @@ namespace UC_Dynamic
 					{
 						if (StackButtonArray[i] != null && StackButtonArray[i].SyncCheck.IsChecked == true)
 						{
-							string[] array2 = StackButtonArray[i].stack_button.Tag.ToString().Split('|');
-							text = text + array2[0] + "|" + array2[1] + ",";
+							string[] tagFields = StackButtonArray[i].stack_button.Tag.ToString().Split('|');
+							text = text + tagFields[0] + "|" + tagFields[1] + ",";
 						}
 					}
 					ini.IniWriteValue("SyncList", "CurrentSyncList", text);
