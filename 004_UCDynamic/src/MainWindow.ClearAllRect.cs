@@ -31,14 +31,14 @@ namespace UC_Dynamic
             // entry "MS-7C37_1,SomeName" turns a detected "SomeName" into "MS-7C37_1".
             foreach (string str in DataCenter.List_FileUI_Define)
             {
-                // An entry with no comma yields a one-element array, so reading str2[1] below
+                // An entry with no comma yields a one-element array, so reading fields[1] below
                 // throws IndexOutOfRangeException; every entry must hold at least two fields.
-                string[] str2 = str.Split(',');
+                string[] fields = str.Split(',');
                 // The comparison is ordinal and case-sensitive, and extra whitespace around the
                 // comma stays in the field, so " SomeName" does not match "SomeName".
-                if (str2[1] == MainDevice)
+                if (fields[1] == MainDevice)
                 {
-                    MainDevice = str2[0];
+                    MainDevice = fields[0];
                     // The first matching entry wins; later duplicates for the same device name are
                     // ignored.
                     break;
