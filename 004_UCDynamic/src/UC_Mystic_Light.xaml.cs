@@ -406,14 +406,14 @@ namespace UC_Dynamic
                     // empty.
                     DataCenter.str_device += MainData.main_window.CheckAmbientLinkList() == true ? ";AB_1" : ";AB_0";
 
-                    byte[] array1 = { 3, 0, 0, 1, 255, 255, 255, 1 };
-                    byte[] Data1 = Encoding.UTF8.GetBytes(DataCenter.str_device);
+                    byte[] message = { 3, 0, 0, 1, 255, 255, 255, 1 };
+                    byte[] deviceBytes = Encoding.UTF8.GetBytes(DataCenter.str_device);
 
-                    Array.Resize(ref array1, 8 + Data1.Length);
+                    Array.Resize(ref message, 8 + deviceBytes.Length);
 
-                    Array.Copy(Data1, 0, array1, 8, Data1.Length);
+                    Array.Copy(deviceBytes, 0, message, 8, deviceBytes.Length);
 
-                    DataCenter.Transfer_ToUI("MainUI", array1);
+                    DataCenter.Transfer_ToUI("MainUI", message);
 
                     MainData.SetRegKey("LED", "Show_ML_AB", DataCenter.str_device);
                 }
@@ -584,14 +584,14 @@ namespace UC_Dynamic
                     // With no devices, AB_0 is fixed here without asking the main window.
                     DataCenter.str_device += ";AB_0";
 
-                    byte[] array1 = { 3, 0, 0, 1, 255, 255, 255, 1 };
-                    byte[] Data1 = Encoding.UTF8.GetBytes(DataCenter.str_device);
+                    byte[] message = { 3, 0, 0, 1, 255, 255, 255, 1 };
+                    byte[] deviceBytes = Encoding.UTF8.GetBytes(DataCenter.str_device);
 
-                    Array.Resize(ref array1, 8 + Data1.Length);
+                    Array.Resize(ref message, 8 + deviceBytes.Length);
 
-                    Array.Copy(Data1, 0, array1, 8, Data1.Length);
+                    Array.Copy(deviceBytes, 0, message, 8, deviceBytes.Length);
 
-                    DataCenter.Transfer_ToUI("MainUI", array1);
+                    DataCenter.Transfer_ToUI("MainUI", message);
 
                     MainData.SetRegKey("LED", "Show_ML_AB", DataCenter.str_device);
                 }
