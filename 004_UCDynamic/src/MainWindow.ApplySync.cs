@@ -380,15 +380,15 @@ namespace UC_Dynamic
                             MainData.List_PartItem[tempList[i].Index].LEDEffect = true;
                             if (MainData.List_PartItem[tempList[i].Index].DeviceName[0] == EnumDeviceName.MB_Function_LED)
                             {
-                                int inxetTemp = MainData.List_PartItem[tempList[i].Index].Style.FindIndex(x => x == MainData.List_PartItem[tempList[0].Index].Style[CurrentStyleIndex]);
+                                int styleIndex = MainData.List_PartItem[tempList[i].Index].Style.FindIndex(x => x == MainData.List_PartItem[tempList[0].Index].Style[CurrentStyleIndex]);
                                 // When the chosen style is missing on a function LED part, style 1
                                 // is used. SP120 parts below keep their previous style instead.
-                                MainData.List_PartItem[tempList[i].Index].StyleSelectIndex = inxetTemp > -1 ? inxetTemp : 1;
+                                MainData.List_PartItem[tempList[i].Index].StyleSelectIndex = styleIndex > -1 ? styleIndex : 1;
                             }
                             else if (MainData.List_PartItem[tempList[i].Index].DeviceName[0] == EnumDeviceName.MB_JCORSAIR_FAN_SP120)
                             {
-                                int inxetTemp = MainData.List_PartItem[tempList[i].Index].Style.FindIndex(x => x == MainData.List_PartItem[tempList[0].Index].Style[CurrentStyleIndex]);
-                                if (inxetTemp > -1) MainData.List_PartItem[tempList[i].Index].StyleSelectIndex = inxetTemp;
+                                int styleIndex = MainData.List_PartItem[tempList[i].Index].Style.FindIndex(x => x == MainData.List_PartItem[tempList[0].Index].Style[CurrentStyleIndex]);
+                                if (styleIndex > -1) MainData.List_PartItem[tempList[i].Index].StyleSelectIndex = styleIndex;
                             }
                             else
                             {
