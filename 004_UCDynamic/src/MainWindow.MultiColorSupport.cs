@@ -50,11 +50,11 @@ namespace UC_Dynamic
                         // The saved list is 36 comma-separated numbers, three per slot. Slot i
                         // takes elements i*3 to i*3+2. For example, "255,0,0,0,255,0,..." makes
                         // slot 0 red and slot 1 green.
-                        string[] teampList = MainData.GetRegKey("LED", "MultiColorsM").Split(',');
+                        string[] colorValues = MainData.GetRegKey("LED", "MultiColorsM").Split(',');
                         for (int i = 0; i < 12; i++)
                         {
-                            Array_MultiColorValue[i] = new Byte[3] { Convert.ToByte(teampList[(i * 3) + 0]), Convert.ToByte(teampList[(i * 3) + 1]), Convert.ToByte(teampList[(i * 3) + 2]) };
-                            listMultiColors[i].Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(teampList[(i * 3) + 0]), Convert.ToByte(teampList[(i * 3) + 1]), Convert.ToByte(teampList[(i * 3) + 2])));
+                            Array_MultiColorValue[i] = new Byte[3] { Convert.ToByte(colorValues[(i * 3) + 0]), Convert.ToByte(colorValues[(i * 3) + 1]), Convert.ToByte(colorValues[(i * 3) + 2]) };
+                            listMultiColors[i].Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(colorValues[(i * 3) + 0]), Convert.ToByte(colorValues[(i * 3) + 1]), Convert.ToByte(colorValues[(i * 3) + 2])));
                         }
                     }
                     break;
@@ -79,11 +79,11 @@ namespace UC_Dynamic
                     }
                     else
                     {
-                        string[] teampList = MainData.GetRegKey("LED", "MultiColors" + ((List<int>)MainData.List_PartItem[CurrentPartIndex].ExtendParameter1)[1]).Split(',');
+                        string[] colorValues = MainData.GetRegKey("LED", "MultiColors" + ((List<int>)MainData.List_PartItem[CurrentPartIndex].ExtendParameter1)[1]).Split(',');
                         for (int i = 0; i < 12; i++)
                         {
-                            Array_MultiColorValue[i] = new Byte[3] { Convert.ToByte(teampList[(i * 3) + 0]), Convert.ToByte(teampList[(i * 3) + 1]), Convert.ToByte(teampList[(i * 3) + 2]) };
-                            listMultiColors[i].Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(teampList[(i * 3) + 0]), Convert.ToByte(teampList[(i * 3) + 1]), Convert.ToByte(teampList[(i * 3) + 2])));
+                            Array_MultiColorValue[i] = new Byte[3] { Convert.ToByte(colorValues[(i * 3) + 0]), Convert.ToByte(colorValues[(i * 3) + 1]), Convert.ToByte(colorValues[(i * 3) + 2]) };
+                            listMultiColors[i].Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(colorValues[(i * 3) + 0]), Convert.ToByte(colorValues[(i * 3) + 1]), Convert.ToByte(colorValues[(i * 3) + 2])));
                         }
                     }
                     break;
