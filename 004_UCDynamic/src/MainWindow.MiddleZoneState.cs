@@ -9,13 +9,12 @@ namespace UC_Dynamic
     public partial class MainWindow
     {
         /// <summary>
-        /// Passing true hides the device selector, its label, frame and LED caption; false shows
-        /// them. The parameter means "hidden", not "visible", so callers must invert any visibility
-        /// flag.
+        /// Passing true for hide hides the device selector, its label, frame and LED caption;
+        /// false shows them.
         /// </summary>
-        private void MiddleZoneState(bool state)
+        private void MiddleZoneState(bool hide)
         {
-            if (state)
+            if (hide)
             {
                 // Collapsed rather than Hidden, so the hidden parts give up their layout space.
                 ComboBox_Device.Visibility = Visibility.Collapsed;
