@@ -210,28 +210,23 @@ namespace UC_Dynamic.Animation_MB
 
 		public void SetStyleEffect(bool In_AllArea, int In_Area, int In_StyleIndex, byte[] In_ColorValue)
 		{
-			bool flag = In_Area == 7 && In_StyleIndex == 14;
-			if (flag)
+			if (In_Area == 7 && In_StyleIndex == 14)
 			{
 				In_StyleIndex = 29;
 			}
-			bool flag2 = In_Area > 2 && In_StyleIndex != 29;
-			if (!flag2)
+			if (!(In_Area > 2 && In_StyleIndex != 29))
 			{
 				byte b = byte.MaxValue;
-				bool flag3 = In_ColorValue[0] == 0 && In_ColorValue[1] == 0 && In_ColorValue[2] == 0;
-				if (flag3)
+				if (In_ColorValue[0] == 0 && In_ColorValue[1] == 0 && In_ColorValue[2] == 0)
 				{
 					b = 0;
 				}
 				this.Animation1.Visibility = Visibility.Hidden;
 				this.Animation2.Visibility = Visibility.Hidden;
-				bool flag4 = this.ItemStylesName[In_StyleIndex].IndexOf("Animations") == 0;
-				if (flag4)
+				if (this.ItemStylesName[In_StyleIndex].IndexOf("Animations") == 0)
 				{
 					Thread.Sleep(this.SleepTime);
-					bool flag5 = !this.ItemStylesName[In_StyleIndex].Equals("Animations_Rainbow") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_Lighting") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_ColorRing") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_Planetary") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_DoubleMeteor") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Blink") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Clock") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorPulse") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorShift") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorWave") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_RainbowWave") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Visor");
-					if (flag5)
+					if (!this.ItemStylesName[In_StyleIndex].Equals("Animations_Rainbow") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_Lighting") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_ColorRing") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_Planetary") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_DoubleMeteor") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Blink") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Clock") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorPulse") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorShift") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorWave") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_RainbowWave") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Visor"))
 					{
 						string text = this.ItemStylesName[In_StyleIndex];
 						string text2 = text;
@@ -263,16 +258,13 @@ namespace UC_Dynamic.Animation_MB
 							}
 						}
 					}
-					bool flag6 = this.ItemStylesName[In_StyleIndex].Equals("Animations_Lighting");
-					if (flag6)
+					if (this.ItemStylesName[In_StyleIndex].Equals("Animations_Lighting"))
 					{
-						bool animations = this.Animations;
-						if (animations)
+						if (this.Animations)
 						{
 							for (int i = 0; i < this.Array_Storyboard.Length; i++)
 							{
-								bool flag7 = this.Array_Storyboard[i] != null;
-								if (flag7)
+								if (this.Array_Storyboard[i] != null)
 								{
 									this.Array_Storyboard[i].Stop();
 								}
@@ -291,14 +283,12 @@ namespace UC_Dynamic.Animation_MB
 							this.BasicStyle_JRGB.Tag = "Start";
 							this.Animations = false;
 						}
-						bool flag8 = In_AllArea;
-						if (flag8)
+						if (In_AllArea)
 						{
 							for (int j = 0; j < this.Array_Storyboard.Length; j++)
 							{
 								this.Array_Storyboard[j] = (base.TryFindResource(this.ItemStylesName[In_StyleIndex] + "_" + j.ToString()) as Storyboard);
-								bool flag9 = this.Array_Storyboard[j] != null;
-								if (flag9)
+								if (this.Array_Storyboard[j] != null)
 								{
 									this.Array_Storyboard[j].Begin();
 								}
@@ -320,8 +310,7 @@ namespace UC_Dynamic.Animation_MB
 								break;
 							}
 							this.Array_Storyboard[In_Area] = (base.TryFindResource(this.ItemStylesName[In_StyleIndex] + "_" + In_Area.ToString()) as Storyboard);
-							bool flag10 = this.Array_Storyboard[In_Area] != null;
-							if (flag10)
+							if (this.Array_Storyboard[In_Area] != null)
 							{
 								this.Array_Storyboard[In_Area].Begin();
 							}
@@ -329,14 +318,12 @@ namespace UC_Dynamic.Animation_MB
 					}
 					else
 					{
-						bool flag11 = this.ItemStylesName[In_StyleIndex].Equals("Animations_Default");
-						if (flag11)
+						if (this.ItemStylesName[In_StyleIndex].Equals("Animations_Default"))
 						{
 							for (int k = 0; k < this.Array_Storyboard.Length; k++)
 							{
 								this.Array_Storyboard[k] = (base.TryFindResource("Animations_Rainbow" + "_" + k.ToString()) as Storyboard);
-								bool flag12 = this.Array_Storyboard[k] != null;
-								if (flag12)
+								if (this.Array_Storyboard[k] != null)
 								{
 									this.Array_Storyboard[k].Begin();
 								}
@@ -347,8 +334,7 @@ namespace UC_Dynamic.Animation_MB
 							this.Animations = true;
 							for (int l = 0; l < this.Array_Storyboard.Length; l++)
 							{
-								bool flag13 = this.Array_Storyboard[l] != null;
-								if (flag13)
+								if (this.Array_Storyboard[l] != null)
 								{
 									this.Array_Storyboard[l].Stop();
 								}
@@ -357,8 +343,7 @@ namespace UC_Dynamic.Animation_MB
 							this.Animation1.Visibility = Visibility.Visible;
 							this.Animation2.Visibility = Visibility.Visible;
 							this.Array_Storyboard[0] = (base.TryFindResource(this.ItemStylesName[In_StyleIndex]) as Storyboard);
-							bool flag14 = this.Array_Storyboard[0] != null;
-							if (flag14)
+							if (this.Array_Storyboard[0] != null)
 							{
 								this.Array_Storyboard[0].Begin();
 							}
@@ -368,13 +353,11 @@ namespace UC_Dynamic.Animation_MB
 				else
 				{
 					this.StyleResource = (base.TryFindResource(this.ItemStylesName[In_StyleIndex]) as Style);
-					bool animations2 = this.Animations;
-					if (animations2)
+					if (this.Animations)
 					{
 						for (int m = 0; m < this.Array_Storyboard.Length; m++)
 						{
-							bool flag15 = this.Array_Storyboard[m] != null;
-							if (flag15)
+							if (this.Array_Storyboard[m] != null)
 							{
 								this.Array_Storyboard[m].Stop();
 							}
@@ -393,19 +376,16 @@ namespace UC_Dynamic.Animation_MB
 						this.BasicStyle_JRGB.Tag = "Start";
 						this.Animations = false;
 					}
-					bool flag16 = this.ItemStylesName[In_StyleIndex].Equals("Animation_Music") || this.ItemStylesName[In_StyleIndex].Equals("Animation_MusicPOP");
-					if (flag16)
+					if (this.ItemStylesName[In_StyleIndex].Equals("Animation_Music") || this.ItemStylesName[In_StyleIndex].Equals("Animation_MusicPOP"))
 					{
 						this.Animations = true;
 						In_AllArea = true;
 					}
-					bool flag17 = In_AllArea;
-					if (flag17)
+					if (In_AllArea)
 					{
 						for (int n = 0; n < this.Array_Storyboard.Length; n++)
 						{
-							bool flag18 = this.Array_Storyboard[n] != null;
-							if (flag18)
+							if (this.Array_Storyboard[n] != null)
 							{
 								this.Array_Storyboard[n].Stop();
 							}
@@ -417,8 +397,7 @@ namespace UC_Dynamic.Animation_MB
 						this.BasicStyle_IO.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
 						this.BasicStyle_PCH.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
 						this.BasicStyle_JRGB.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-						bool flag19 = this.StyleResource != null;
-						if (flag19)
+						if (this.StyleResource != null)
 						{
 							this.BasicStyle_IO.Style = this.StyleResource;
 							this.BasicStyle_PCH.Style = this.StyleResource;
@@ -430,11 +409,9 @@ namespace UC_Dynamic.Animation_MB
 					}
 					else
 					{
-						bool flag20 = In_Area > -1;
-						if (flag20)
+						if (In_Area > -1)
 						{
-							bool flag21 = this.Array_Storyboard[In_Area] != null;
-							if (flag21)
+							if (this.Array_Storyboard[In_Area] != null)
 							{
 								this.Array_Storyboard[In_Area].Stop();
 							}
@@ -449,8 +426,7 @@ namespace UC_Dynamic.Animation_MB
 										return;
 									}
 									this.BasicStyle_JRGB.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-									bool flag22 = this.StyleResource != null;
-									if (flag22)
+									if (this.StyleResource != null)
 									{
 										this.BasicStyle_JRGB.Tag = "Stop";
 										Thread.Sleep(this.SleepTime);
@@ -461,8 +437,7 @@ namespace UC_Dynamic.Animation_MB
 								else
 								{
 									this.BasicStyle_PCH.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-									bool flag23 = this.StyleResource != null;
-									if (flag23)
+									if (this.StyleResource != null)
 									{
 										this.BasicStyle_PCH.Tag = "Stop";
 										Thread.Sleep(this.SleepTime);
@@ -474,8 +449,7 @@ namespace UC_Dynamic.Animation_MB
 							else
 							{
 								this.BasicStyle_IO.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-								bool flag24 = this.StyleResource != null;
-								if (flag24)
+								if (this.StyleResource != null)
 								{
 									this.BasicStyle_IO.Tag = "Stop";
 									Thread.Sleep(this.SleepTime);
