@@ -228,15 +228,14 @@ namespace UC_Dynamic.Animation_MB
 					Thread.Sleep(this.SleepTime);
 					if (!this.ItemStylesName[In_StyleIndex].Equals("Animations_Rainbow") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_Lighting") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_ColorRing") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_Planetary") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_DoubleMeteor") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Blink") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Clock") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorPulse") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorShift") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_ColorWave") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_RainbowWave") && !this.ItemStylesName[In_StyleIndex].Equals("Animations_JCORSAIR_Visor"))
 					{
-						string text = this.ItemStylesName[In_StyleIndex];
-						string text2 = text;
-						if (text2 != null)
+						string styleName = this.ItemStylesName[In_StyleIndex];
+						if (styleName != null)
 						{
-							if (!(text2 == "Animations_Meteor") && !(text2 == "Animations_Stack"))
+							if (!(styleName == "Animations_Meteor") && !(styleName == "Animations_Stack"))
 							{
-								if (!(text2 == "Animations_Energy"))
+								if (!(styleName == "Animations_Energy"))
 								{
-									if (text2 == "Animations_JCORSAIR_Marquee")
+									if (styleName == "Animations_JCORSAIR_Marquee")
 									{
 										this.IO_Marquee.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
 										this.PCH_Marquee.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
