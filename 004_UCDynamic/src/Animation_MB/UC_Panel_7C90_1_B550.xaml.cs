@@ -295,8 +295,7 @@ namespace UC_Dynamic.Animation_MB
 						}
 						else
 						{
-							int num = In_Area;
-							switch (num)
+							switch (In_Area)
 							{
 							case 0:
 								this.BasicStyle_IO.Tag = "Stop";
@@ -414,13 +413,11 @@ namespace UC_Dynamic.Animation_MB
 							{
 								this.Array_Storyboard[In_Area].Stop();
 							}
-							int num = In_Area;
-							int num2 = num;
-							if (num2 != 0)
+							if (In_Area != 0)
 							{
-								if (num2 != 1)
+								if (In_Area != 1)
 								{
-									if (num2 != 2)
+									if (In_Area != 2)
 									{
 										return;
 									}
