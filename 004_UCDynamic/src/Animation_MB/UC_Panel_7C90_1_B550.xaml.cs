@@ -216,10 +216,10 @@ namespace UC_Dynamic.Animation_MB
 			}
 			if (!(In_Area > 2 && In_StyleIndex != 29))
 			{
-				byte b = byte.MaxValue;
+				byte alpha = byte.MaxValue;
 				if (In_ColorValue[0] == 0 && In_ColorValue[1] == 0 && In_ColorValue[2] == 0)
 				{
-					b = 0;
+					alpha = 0;
 				}
 				this.Animation1.Visibility = Visibility.Hidden;
 				this.Animation2.Visibility = Visibility.Hidden;
@@ -237,23 +237,23 @@ namespace UC_Dynamic.Animation_MB
 								{
 									if (styleName == "Animations_JCORSAIR_Marquee")
 									{
-										this.IO_Marquee.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-										this.PCH_Marquee.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-										this.JRGB_Mask.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+										this.IO_Marquee.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+										this.PCH_Marquee.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+										this.JRGB_Mask.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
 									}
 								}
 								else
 								{
-									this.IO_Energy_Mask.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-									this.PCH_Energy_Mask.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-									this.JRGB_Mask.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+									this.IO_Energy_Mask.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+									this.PCH_Energy_Mask.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+									this.JRGB_Mask.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
 								}
 							}
 							else
 							{
-								this.IO_Meteor_Stack_Energy.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-								this.PCH_Meteor_Stack_Energy.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-								this.JRGB_Mask.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+								this.IO_Meteor_Stack_Energy.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+								this.PCH_Meteor_Stack_Energy.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+								this.JRGB_Mask.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
 							}
 						}
 					}
@@ -392,9 +392,9 @@ namespace UC_Dynamic.Animation_MB
 						this.BasicStyle_PCH.Tag = "Stop";
 						this.BasicStyle_JRGB.Tag = "Stop";
 						Thread.Sleep(this.SleepTime);
-						this.BasicStyle_IO.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-						this.BasicStyle_PCH.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
-						this.BasicStyle_JRGB.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+						this.BasicStyle_IO.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+						this.BasicStyle_PCH.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+						this.BasicStyle_JRGB.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
 						if (this.StyleResource != null)
 						{
 							this.BasicStyle_IO.Style = this.StyleResource;
@@ -421,7 +421,7 @@ namespace UC_Dynamic.Animation_MB
 									{
 										return;
 									}
-									this.BasicStyle_JRGB.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+									this.BasicStyle_JRGB.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
 									if (this.StyleResource != null)
 									{
 										this.BasicStyle_JRGB.Tag = "Stop";
@@ -432,7 +432,7 @@ namespace UC_Dynamic.Animation_MB
 								}
 								else
 								{
-									this.BasicStyle_PCH.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+									this.BasicStyle_PCH.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
 									if (this.StyleResource != null)
 									{
 										this.BasicStyle_PCH.Tag = "Stop";
@@ -444,7 +444,7 @@ namespace UC_Dynamic.Animation_MB
 							}
 							else
 							{
-								this.BasicStyle_IO.Fill = new SolidColorBrush(Color.FromArgb(b, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
+								this.BasicStyle_IO.Fill = new SolidColorBrush(Color.FromArgb(alpha, In_ColorValue[0], In_ColorValue[1], In_ColorValue[2]));
 								if (this.StyleResource != null)
 								{
 									this.BasicStyle_IO.Tag = "Stop";
