@@ -224,6 +224,10 @@ namespace UC_Dynamic
                     textDay = ((int)(time_picker_day.Items[time_picker_day.SelectedIndex])).ToString("00");
                     textYear = time_picker_year.Items[time_picker_year.SelectedIndex].ToString();
                     textDate = textYear + "-" + textMonth + "-" + textDay;
+                    // A day list left from another month can hold a day past this month's end,
+                    // e.g. "2026-04-31"; such a date throws here and is logged, so the button
+                    // keeps a date that Time_picker1_Click can parse back.
+                    DateTime.ParseExact(textDate, "yyyy-MM-dd", new CultureInfo("en-US"));
                     time_picker1.Content = textDate;
                 }
             }
