@@ -156,12 +156,14 @@ namespace UC_Dynamic
 
             HID_Basic.WriteDeviceOutput(device, SetFeatureData, 65);
             HID_Basic.ReadDeviceInput(device, GetFeatureData, 65);
-            // Retries until the reply echoes this command in Data1/Data2. The loop has no retry
-            // limit. It only stops early when the "SSimulationData" registry value lacks
-            // "PID_0D30", and then the Current* fields below are read from whatever reply came
+            // Retries until the reply echoes this command in Data1/Data2, at most 501 times as
+            // Class_GM41 does. It also stops early when the "SSimulationData" registry value lacks
+            // "PID_0D30". Either way the Current* fields below are read from whatever reply came
             // last.
-            while (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.LedSetting || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.LedSetting_3)
+            int times = 0;
+            while (times <= 500 && (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.LedSetting || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.LedSetting_3))
             {
+                times++;
                 Thread.Sleep(5);
                 Array.Clear(SetFeatureData, 0, 65);
                 SetFeatureData[(int)HID56F.Byte.Data1] = (byte)HID56F.CMD.LedSetting;
@@ -198,8 +200,10 @@ namespace UC_Dynamic
 
             HID_Basic.WriteDeviceOutput(device, SetFeatureData, 65);
             HID_Basic.ReadDeviceInput(device, GetFeatureData, 65);
-            while (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.LedSetting || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.LedSetting_3)
+            int times = 0;
+            while (times <= 500 && (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.LedSetting || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.LedSetting_3))
             {
+                times++;
                 Thread.Sleep(5);
                 Array.Clear(SetFeatureData, 0, 65);
                 SetFeatureData[(int)HID56F.Byte.Data1] = (byte)HID56F.CMD.LedSetting;
@@ -234,8 +238,10 @@ namespace UC_Dynamic
 
             HID_Basic.WriteDeviceOutput(device, SetFeatureData, 65);
             HID_Basic.ReadDeviceInput(device, GetFeatureData, 65);
-            while (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.MBLED_FirmwareGet || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.MBLED_CurrentStyle)
+            int times = 0;
+            while (times <= 500 && (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.MBLED_FirmwareGet || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.MBLED_CurrentStyle))
             {
+                times++;
                 Thread.Sleep(5);
                 Array.Clear(SetFeatureData, 0, 65);
                 SetFeatureData[(int)HID56F.Byte.Data1] = (byte)HID56F.CMD.MBLED_FirmwareGet;
@@ -437,8 +443,10 @@ namespace UC_Dynamic
 
             HID_Basic.WriteDeviceOutput(device, SetFeatureData, 65);
             HID_Basic.ReadDeviceInput(device, GetFeatureData, 65);
-            while (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.LedGet || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.MBLED_0x91)
+            int times = 0;
+            while (times <= 500 && (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.LedGet || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.MBLED_0x91))
             {
+                times++;
                 Thread.Sleep(5);
                 Array.Clear(SetFeatureData, 0, 65);
                 SetFeatureData[(int)HID56F.Byte.Data1] = (byte)HID56F.CMD.LedGet;
@@ -542,10 +550,12 @@ namespace UC_Dynamic
 
             HID_Basic.WriteDeviceOutput(device, SetFeatureData, 65);
             HID_Basic.ReadDeviceInput(device, GetFeatureData, 65);
-            // Unlike the other waits, this one sleeps after the write. It is also unbounded unless
-            // the registry check ends it.
-            while (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.Hi || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.Version)
+            // Unlike the other waits, this one sleeps after the write. It is bounded like the others
+            // and also ends on the registry check.
+            int times = 0;
+            while (times <= 500 && (GetFeatureData[(int)HID56F.Byte.Data1] != (byte)HID56F.CMD.Hi || GetFeatureData[(int)HID56F.Byte.Data2] != (byte)HID56F.CMD.Version))
             {
+                times++;
                 Array.Clear(SetFeatureData, 0, 65);
                 SetFeatureData[(int)HID56F.Byte.Data1] = (byte)HID56F.CMD.Hi;
                 SetFeatureData[(int)HID56F.Byte.Data2] = (byte)HID56F.CMD.Version;
