@@ -1117,9 +1117,11 @@ namespace UC_Dynamic
             else
             {
                 // When only module rows were selected, the driver install is skipped and they go
-                // straight to the module installer.
+                // straight to the module installer; the click guard is released as it is when the
+                // driver install thread is set up.
                 if (List_InstallData.Count > 0)
                 {
+                    isBtnInstallClicked = false;
                     InstallModules();
                     return;
                 }
