@@ -121,7 +121,7 @@ namespace UC_Dynamic
         {
             SQLiteConnection m_dbConnection;
             string bIf = "0";
-            string Type = "";
+            string Type = "''";
             string product = "''";
             string productPic = "''";
             string sn = "''";
@@ -137,9 +137,9 @@ namespace UC_Dynamic
             if (device.bIsRegistered)
                 bIf = "1";
 
-            // The stored text is the enum member name in quotes, for example 'VGA'. The readers
-            // and Update_DB_Type depend on these exact names, so a renamed member must be renamed
-            // in both switches as well.
+            // The stored text is the enum member name in quotes, for example 'VGA'; NONE, which
+            // has no case, is stored as ''. The readers and Update_DB_Type depend on these exact
+            // names, so a renamed member must be renamed in both switches as well.
             if (device.type != null)
             {
                 switch (device.type)
@@ -757,8 +757,8 @@ namespace UC_Dynamic
             }
         }
         /// <summary>
-        /// Returns true as soon as one row matches both the serial and the product name. That
-        /// return skips the Close and the collection below.
+        /// Returns true as soon as one row matches both the serial and the product name, after
+        /// closing the connection.
         /// </summary>
         public static bool Find_DB_DataByPNSN(string pn,string sn)
         {
@@ -778,6 +778,7 @@ namespace UC_Dynamic
                     if (reader["csSerialNumber"].ToString().Equals(sn))
                     {
                         C_Log.Print(string.Format("DB Have SN"));
+                        m_dbConnection.Close();
                         return true;
                     }
                 }
