@@ -310,10 +310,13 @@ namespace UC_Dynamic.Animation_MB
             // the style branch skips per-area work.
             if (In_Area > 4) return;
 
-            // Every running storyboard is stopped first, so a new effect never overlaps the
-            // previous one, even when only a single area is being changed.
+            // A Lighting or style call for one area, while no whole-panel effect runs, stops only
+            // that area's storyboard, so the other areas keep their Lighting. Any other call stops
+            // every storyboard, so a new effect never overlaps the previous one.
+            bool oneAreaOnly = !In_AllArea && !Animations && (ItemStylesName[In_StyleIndex].Equals("Animations_Lighting")
+                || ItemStylesName[In_StyleIndex].IndexOf("Animations") != 0 && !ItemStylesName[In_StyleIndex].Equals("Animation_CPUTemp") && !ItemStylesName[In_StyleIndex].Equals("Animation_Music"));
             for(int i=0;i<Array_Storyboard.Length;i++) {
-                if (Array_Storyboard[i] != null) {
+                if (Array_Storyboard[i] != null && (!oneAreaOnly || i == In_Area)) {
                     Array_Storyboard[i].Stop();
                 }
             }
