@@ -60,7 +60,7 @@ namespace UC_Dynamic.Animation_VGA
 
         #region 메인 효과 셋팅 함수
         /// <summary>
-        /// In_ColorValue : B G R 순
+        /// In_ColorValue : R G B 순
         /// </summary>
         /// <param name="In_AllArea">true : All Area , false : 개별 Area</param>
         /// <param name="In_Area">Area Num</param>
